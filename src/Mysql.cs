@@ -303,7 +303,7 @@ namespace GestionCentreMontagePneus
             return ds;
         }
 
-        public DataSet seldata(string req, DataSet ds, string nTable)
+        public DataSet seldata(string req, DataSet ds, string nTable, params MySqlParameter[] parametres)
         {
             MySqlCommand command;
             MySqlDataAdapter adr = new MySqlDataAdapter();
@@ -328,6 +328,7 @@ namespace GestionCentreMontagePneus
 
                     command = Connection.CreateCommand();
                     command.CommandText = req;
+                    command.Parameters.AddRange(parametres);
                     adr.SelectCommand = command;
                     adr.Fill(ds, nTable.Trim());
                     adr.Dispose();

@@ -278,6 +278,46 @@ namespace GestionCentreMontagePneus
         }
 
         /// <summary>
+        /// Fills dsPerm with the current group's autorisation row and turns off what the group may
+        /// not use: without the stock right (column 3) the add, modify and delete buttons of both
+        /// tabs; the catalogue prices (column 8) and the computed price excluding VAT (column 9)
+        /// follow their own rights. "Administrateur" has every right.
+        /// </summary>
+        public void TestPermission()
+        {
+            bool bStock = true;
+            affPrixTarif = true;
+            affPrixCal = true;
+            if (fBase.UserGroup != "Administrateur")
+            {
+                dsPerm = fBase.Autorisation(dsPerm);
+                if (dsPerm.Tables.Contains("resultat") && dsPerm.Tables["resultat"].Rows.Count == 1)
+                {
+                    DataRow dr = dsPerm.Tables["resultat"].Rows[0];
+                    bStock = dr[3].ToString() == "True";
+                    affPrixTarif = dr[8].ToString() == "True";
+                    affPrixCal = dr[9].ToString() == "True";
+                }
+                else
+                {
+                    bStock = false;
+                    affPrixTarif = false;
+                    affPrixCal = false;
+                }
+            }
+            if (!bStock)
+            {
+                btAjtPneus.Enabled = false;
+                btModPneus.Enabled = false;
+                btSupPneus.Enabled = false;
+                btAjtProduit.Enabled = false;
+                btModProduit.Enabled = false;
+                btSupProduit.Enabled = false;
+            }
+            fBase.dLastAction = DateTime.Now;
+        }
+
+        /// <summary>
         /// Resets the search fields and picks the season from today's date.
         /// </summary>
         private void affPneus()
@@ -397,6 +437,14 @@ namespace GestionCentreMontagePneus
                 dgvStockPneus.Columns[24].HeaderText = "Date de MAJ Prix Cat.";
                 dgvStockPneus.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 dgvStockPneus.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+                // The catalogue price cell is coloured by the age of the date in the last column.
+                foreach (DataGridViewRow dgvRow in dgvStockPneus.Rows)
+                {
+                    if (dgvRow.Cells[24].Value.ToString().Trim() != "")
+                    {
+                        testDateTarif(dgvRow.Cells[24].Value.ToString().Trim(), dgvRow);
+                    }
+                }
             }
 
             fBase.dLastAction = DateTime.Now;
@@ -482,7 +530,7 @@ namespace GestionCentreMontagePneus
                                 s = s.Replace(".", ",");
                                 pHtva = pHtva - ((pHtva * Convert.ToDecimal(s)) / 100);
                             }
-                            else if (saison == "4 saisons")
+                            else if (saison == "4 Saisons")
                             {
                                 s = dr[4].ToString().Trim();
                                 s = s.Replace(".", ",");

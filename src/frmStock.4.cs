@@ -771,6 +771,216 @@ namespace GestionCentreMontagePneus
             fBase.dLastAction=System.DateTime.Now;
         }
 
+        /// <summary>
+        /// The fields of the tyre edit panel in the column order of AfflStockPneus, from column 1
+        /// (brand) to column 22 (reservation).
+        /// </summary>
+        private TextBox[] ChampsPneus()
+        {
+            return new TextBox[] { tMarque, tType, tSaison, tLargeur, tHauteur, tDiametre, tIC, tIC2, tIV, tProfil, tRunFlat, tCarbu, tAdhe, tBruit, tCatBruit, tRem, tCom, tIp, tEan, tPrixTarif, tStock, tReservation };
+        }
+
+        /// <summary>
+        /// Empties the tyre edit panel back to the designer's defaults.
+        /// </summary>
+        public void razInfoPneus()
+        {
+            foreach (TextBox champ in ChampsPneus())
+            {
+                champ.Text = "";
+            }
+            tRunFlat.Text = "Non";
+            tCatBruit.Text = "0";
+            tPrixTarif.Text = "0";
+            tStock.Text = "0";
+            tReservation.Text = "0";
+            tDhrMajTarif.Text = "";
+        }
+
+        /// <summary>
+        /// Shows the edit panel with the grid under it, and locks the lists while it is open.
+        /// </summary>
+        private void ouvrirInfoPneus()
+        {
+            flowLayoutPanel1.Visible = true;
+            frmStock_Resize(this, EventArgs.Empty);
+            frmIndispo();
+            tMarque.Focus();
+            fBase.dLastAction = DateTime.Now;
+        }
+
+        private void btAjtPneus_Click(object sender, EventArgs e)
+        {
+            razInfoPneus();
+            sDhrMajTarifDb = "";
+            tSauvegarde = "Ajt";
+            ouvrirInfoPneus();
+        }
+
+        private void btModPneus_Click(object sender, EventArgs e)
+        {
+            if (dgvStockPneus.SelectedRows.Count == 1)
+            {
+                DataGridViewRow dgvRow = dgvStockPneus.SelectedRows[0];
+                TextBox[] champs = ChampsPneus();
+                razInfoPneus();
+                PneusId = Convert.ToInt16(dgvRow.Cells[0].Value.ToString());
+                for (int i = 0; i < champs.Length; i++)
+                {
+                    champs[i].Text = dgvRow.Cells[i + 1].Value.ToString().Trim();
+                }
+                // The stored tariff date, compared by btSavePneus_Click with the field. It is set
+                // after the price, whose TextChanged fills an empty date with today's.
+                sDhrMajTarifDb = dgvRow.Cells[24].Value.ToString().Trim();
+                tDhrMajTarif.Text = sDhrMajTarifDb;
+                tSauvegarde = "Mod";
+                ouvrirInfoPneus();
+            }
+            else
+            {
+                fBase.dLastAction = DateTime.Now;
+                MessageBox.Show("Vous devez sélectionner un pneus !!!", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+
+        private void btAnnuler_Click(object sender, EventArgs e)
+        {
+            flowLayoutPanel1.Visible = false;
+            frmStock_Resize(this, EventArgs.Empty);
+            razInfoPneus();
+            sDhrMajTarifDb = "";
+            frmDispo();
+            fBase.dLastAction = DateTime.Now;
+        }
+
+        private void frmStock_Enter(object sender, EventArgs e)
+        {
+            fBase.dLastAction = DateTime.Now;
+        }
+
+        /// <summary>
+        /// Enter moves to the next field, in the TabIndex order of the panel.
+        /// </summary>
+        private void champSuivant(KeyPressEventArgs e, Control suivant)
+        {
+            if (e.KeyChar == '\r')
+            {
+                e.Handled = true;
+                suivant.Focus();
+            }
+            fBase.dLastAction = DateTime.Now;
+        }
+
+        private void champSuivant(KeyEventArgs e, Control suivant)
+        {
+            if (e.KeyData == Keys.Return)
+            {
+                fBase.dLastAction = DateTime.Now;
+                suivant.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Brand, profile and indices are read upper-case by the rest of the form.
+        /// </summary>
+        private void champMajuscules(TextBox champ)
+        {
+            champ.Text = champ.Text.Trim().ToUpper();
+            fBase.dLastAction = DateTime.Now;
+        }
+
+        /// <summary>
+        /// A capital first letter, then the spelling of the field's suggestion list when the value
+        /// is in it: "tourisme" becomes "Tourisme", "4 saisons" becomes "4 Saisons".
+        /// </summary>
+        private void champListe(TextBox champ)
+        {
+            if (champ.Text.Trim() != "")
+            {
+                champ.Text = champ.Text.Trim().Substring(0, 1).ToUpper() + champ.Text.Trim().Substring(1);
+                foreach (string valeur in champ.AutoCompleteCustomSource)
+                {
+                    if (string.Equals(valeur, champ.Text, StringComparison.CurrentCultureIgnoreCase))
+                    {
+                        champ.Text = valeur;
+                    }
+                }
+            }
+            fBase.dLastAction = DateTime.Now;
+        }
+
+        private void champTexte(TextBox champ)
+        {
+            champ.Text = champ.Text.Trim();
+            fBase.dLastAction = DateTime.Now;
+        }
+
+        private void tMarque_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tType); }
+        private void tMarque_KeyDown(object sender, KeyEventArgs e) { champSuivant(e, tType); }
+        private void tMarque_Leave(object sender, EventArgs e) { champMajuscules(tMarque); }
+        private void tType_KeyDown(object sender, KeyEventArgs e) { champSuivant(e, tSaison); }
+        private void tType_Leave(object sender, EventArgs e) { champListe(tType); }
+        private void tSaison_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tLargeur); }
+        private void tSaison_KeyDown(object sender, KeyEventArgs e) { champSuivant(e, tLargeur); }
+        private void tSaison_Leave(object sender, EventArgs e) { champListe(tSaison); }
+        private void tLargeur_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tHauteur); }
+        private void tHauteur_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tDiametre); }
+        private void tDiametre_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tIC); }
+        private void tIC_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tIC2); }
+        private void tIC_KeyDown(object sender, KeyEventArgs e) { champSuivant(e, tIC2); }
+        private void tIC_Leave(object sender, EventArgs e) { champTexte(tIC); }
+        private void tIC2_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tIV); }
+        private void tIC2_KeyDown(object sender, KeyEventArgs e) { champSuivant(e, tIV); }
+        private void tIC2_Leave(object sender, EventArgs e) { champTexte(tIC2); }
+        private void tIV_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tProfil); }
+        private void tIV_KeyDown(object sender, KeyEventArgs e) { champSuivant(e, tProfil); }
+        private void tIV_Leave(object sender, EventArgs e) { champMajuscules(tIV); }
+        private void tProfil_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tRunFlat); }
+        private void tProfil_Leave(object sender, EventArgs e) { champMajuscules(tProfil); }
+        private void tRunFlat_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tCarbu); }
+        private void tRunFlat_KeyDown(object sender, KeyEventArgs e) { champSuivant(e, tCarbu); }
+        private void tRunFlat_Leave(object sender, EventArgs e) { champListe(tRunFlat); }
+        private void tCarbu_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tAdhe); }
+        private void tCarbu_KeyDown(object sender, KeyEventArgs e) { champSuivant(e, tAdhe); }
+        private void tCarbu_Leave(object sender, EventArgs e) { champMajuscules(tCarbu); }
+        private void tAdhe_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tBruit); }
+        private void tAdhe_KeyDown(object sender, KeyEventArgs e) { champSuivant(e, tBruit); }
+        private void tAdhe_Leave(object sender, EventArgs e) { champMajuscules(tAdhe); }
+        private void tBruit_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tCatBruit); }
+        private void tBruit_Leave(object sender, EventArgs e) { champTexte(tBruit); }
+        private void tCatBruit_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tRem); }
+        private void tCatBruit_KeyDown(object sender, KeyEventArgs e) { champSuivant(e, tRem); }
+        private void tCatBruit_Leave(object sender, EventArgs e) { champTexte(tCatBruit); }
+        private void tRem_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tCom); }
+        private void tRem_Leave(object sender, EventArgs e) { champTexte(tRem); }
+        private void tCom_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tIp); }
+        private void tCom_Leave(object sender, EventArgs e) { champTexte(tCom); }
+        private void tIp_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tEan); }
+        private void tIp_Leave(object sender, EventArgs e) { champTexte(tIp); }
+        private void tEan_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tPrixTarif); }
+        private void tEan_Leave(object sender, EventArgs e) { champTexte(tEan); }
+        private void tPrixTarif_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tDhrMajTarif); }
+        private void tStock_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tReservation); }
+        private void tReservation_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, btSavePneus); }
+
+        /// <summary>
+        /// Enter in the dimension box runs the search; tbDimension_TextChanged is left empty so
+        /// that typing does not.
+        /// </summary>
+        private void tbDimension_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r')
+            {
+                e.Handled = true;
+                appTri = true;
+                TriListePneus();
+            }
+            fBase.dLastAction = DateTime.Now;
+        }
+
+        private void tbMarque_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, tbProfil.Control); }
+        private void tbProfil_KeyPress(object sender, KeyPressEventArgs e) { champSuivant(e, cbType.Control); }
+
         private void dgvStockPneus_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
 
