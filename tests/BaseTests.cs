@@ -5,7 +5,8 @@ using Xunit;
 namespace GestionCentreMontagePneus.Tests
 {
     /// <summary>
-    /// Démarrage, identification (frmLogin sur frmBase), verrouillage et purge du log.
+    /// Démarrage, identification (frmLogin sur frmBase), verrouillage après inactivité et purge
+    /// du log.
     /// </summary>
     public class BaseTests
     {
@@ -22,6 +23,74 @@ namespace GestionCentreMontagePneus.Tests
                 Assert.True(fBase.btUtilisateur.Enabled);
                 Assert.False(fBase.btConfiguration.Enabled);
                 Assert.Empty(boites.Textes);
+            });
+        }
+
+        [Fact]
+        public void Administrateur_a_tous_les_modules_sauf_les_utilisateurs()
+        {
+            Programme.Avec("patron", "patron", (fBase, boites) =>
+            {
+                Assert.Equal("Administrateur", fBase.UserGroup);
+                Assert.True(fBase.btStatistique.Enabled && fBase.btConfiguration.Enabled && fBase.btStock.Enabled);
+                Assert.False(fBase.btUtilisateur.Enabled);
+            });
+        }
+
+        [Fact]
+        public void Un_mauvais_mot_de_passe_et_Administrateur_sont_refuses()
+        {
+            Ecran.Executer(() =>
+            {
+                using (Boites boites = new Boites())
+                {
+                    frmBase fBase = Programme.Demarrer();
+                    try
+                    {
+                        Assert.False(fBase.Enabled);
+                        Programme.Identifier("atelier", "faux");
+                        Programme.Identifier("Administrateur", "atelier");
+                        Assert.Equal(2, boites.Textes.FindAll(t => t.Contains("mot de passe non valide")).Count);
+                        Assert.NotNull(Application.OpenForms["frmLogin"]);
+                        Assert.False(fBase.Enabled || fBase.btStock.Enabled);
+                    }
+                    finally
+                    {
+                        Application.OpenForms["frmLogin"].Dispose();
+                        fBase.Dispose();
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void Apres_le_delai_le_login_revient_sur_les_fenetres_ouvertes()
+        {
+            Programme.Avec("atelier", "atelier", (fBase, boites) =>
+            {
+                frmStock fStock = Programme.Ouvrir<frmStock>(fBase.btStock);
+                fBase.dLastAction = DateTime.Now.AddMinutes(-16);
+                Assert.True(Ecran.Attendre(() => Application.OpenForms["frmLogin"] != null));
+                Assert.False(fStock.Enabled);
+                Assert.Equal(FormWindowState.Minimized, fStock.WindowState);
+                Programme.Identifier("atelier", "atelier");
+                Assert.True(fStock.Enabled);
+                Assert.Null(Application.OpenForms["frmLogin"]);
+            });
+        }
+
+        [Fact]
+        public void Le_demarrage_purge_le_log_ancien_et_garde_le_recent()
+        {
+            Base.Vider("logging");
+            Base.Executer("insert into logging (date, type, commentaire) values (@p0, 'COM', 'ancien'), (@p1, 'COM', 'recent')",
+                DateTime.Now.AddDays(-31), DateTime.Now.AddDays(-29));
+            Programme.Avec("atelier", "atelier", (fBase, boites) =>
+            {
+                Assert.Equal(0L, Base.Valeur("select count(*) from logging where commentaire = 'ancien'"));
+                Assert.Equal(1L, Base.Valeur("select count(*) from logging where commentaire = 'recent'"));
+                // Chaque requête est tracée
+                Assert.Equal(1L, Base.Valeur("select count(*) from logging where type = 'CON' and commentaire like '%atelier'"));
             });
         }
     }
