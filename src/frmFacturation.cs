@@ -858,7 +858,7 @@ namespace GestionCentreMontagePneus
                         SeqFacture = iFacture.ToString() + "." + iAnneeFacture.ToString().Trim();
                     }
                 }
-                else if (dbAnneeFacture > iAnneeFacture)
+                else if (dbAnneeFacture >= iAnneeFacture)
                 {
                     if (dbAnneeFacture == DateTime.Now.Year)
                     {
@@ -945,7 +945,7 @@ namespace GestionCentreMontagePneus
                         SeqFacture = iAnneeFacture.ToString().Trim() + "." + iFacture.ToString();
                     }
                 }
-                else if (dbAnneeFacture > iAnneeFacture)
+                else if (dbAnneeFacture >= iAnneeFacture)
                 {
                     if (dbAnneeFacture == DateTime.Now.Year)
                     {
@@ -1661,9 +1661,8 @@ namespace GestionCentreMontagePneus
                 Page myPage = new Page(PageSize.A4, PageOrientation.Portrait);
                 PDFGraphics g = myPage.Graphics;
 
-                // rep_base is joined here without a separator, so it must end with one. Forward
-                // slashes in it become backslashes.
-                scheminFacture = ConfigurationManager.AppSettings["rep_base"].Trim().Replace("/","\\") + "media\\gabarit\\Facture.jpg";
+                // rep_base is joined here without a separator, so it must end with one.
+                scheminFacture = ConfigurationManager.AppSettings["rep_base"].Trim() + "media/gabarit/Facture.jpg";
                 System.Drawing.Image oImg = System.Drawing.Image.FromFile(scheminFacture);
                 g.DrawImage(oImg, 0, 0, myPage.Width, myPage.Height, PictureAlignment.LeftOrTop, SizeMode.Stretch);
 
@@ -1928,19 +1927,18 @@ namespace GestionCentreMontagePneus
 
                 // The PDF is written to a fixed working file under rep_base, overwritten at each
                 // print, and then copied into the archive.
-                scheminFacture = ConfigurationManager.AppSettings["rep_base"].Trim().Replace("/", "\\") + "Facture.pdf";
+                scheminFacture = ConfigurationManager.AppSettings["rep_base"].Trim() + "Facture.pdf";
                 TestRepDropbox(Convert.ToDateTime(tbDate.Text.ToString().Trim()));
-                // The archive name is facture\<year>\pneus\<month>\facture_<number>.pdf under this
+                // The archive name is Facture/<year>/pneus/<month>/facture_<number>.pdf under this
                 // root, with _TVA before the extension when the client has a VAT number. The month
                 // is not zero-padded (3, not 03), to match the folders TestRepDropbox creates.
-                // "facture" and "Facture" reach the same folder because Windows paths are
-                // case-insensitive. btSupprimer_Click rebuilds this name to delete the file, so
-                // the two must change together.
-                sSauvegarde = "c:\\dropbox\\facture\\";
+                // btSupprimer_Click rebuilds this name to delete the file, so the two must change
+                // together.
+                sSauvegarde = "c:/dropbox/Facture/";
                 sSauvegarde = sSauvegarde.ToString().Trim() + Convert.ToDateTime(tbDate.Text.ToString().Trim()).Year.ToString();
-                sSauvegarde = sSauvegarde.ToString().Trim() + "\\pneus\\";
+                sSauvegarde = sSauvegarde.ToString().Trim() + "/pneus/";
                 sSauvegarde = sSauvegarde.ToString().Trim() + Convert.ToDateTime(tbDate.Text.ToString().Trim()).Month.ToString();
-                sSauvegarde = sSauvegarde.ToString().Trim() + "\\facture_";
+                sSauvegarde = sSauvegarde.ToString().Trim() + "/facture_";
                 sSauvegarde = sSauvegarde.ToString().Trim() + tbNumero.Text.ToString().Trim();
                 if(tbTva.Text.ToString().Trim() != "")
                 {
@@ -1964,8 +1962,9 @@ namespace GestionCentreMontagePneus
                 // The third argument lets an archived copy with the same name be overwritten, so
                 // reprinting replaces it.
                 File.Copy(scheminFacture, sSauvegarde, true);
-                // Opens the working file with the program associated with .pdf.
-                System.Diagnostics.Process.Start(scheminFacture);
+                // Opens the working file with the program associated with .pdf, through xdg-open:
+                // Mono does not hand a document that is not executable on to it by itself.
+                System.Diagnostics.Process.Start("xdg-open", "\"" + scheminFacture + "\"");
 
 
             }
@@ -1983,18 +1982,18 @@ namespace GestionCentreMontagePneus
         /// </summary>
         public void TestRepDropbox(DateTime datefacture)
         {
-            if (!Directory.Exists("c:\\dropbox\\Facture\\" + datefacture.Year.ToString()))
+            if (!Directory.Exists("c:/dropbox/Facture/" + datefacture.Year.ToString()))
             {
-                Directory.CreateDirectory("c:\\dropbox\\Facture\\" + datefacture.Year.ToString());
-                Directory.CreateDirectory("c:\\dropbox\\Facture\\" + datefacture.Year.ToString()+"\\pneus");
+                Directory.CreateDirectory("c:/dropbox/Facture/" + datefacture.Year.ToString());
+                Directory.CreateDirectory("c:/dropbox/Facture/" + datefacture.Year.ToString()+"/pneus");
                 for (int i = 1; i <= 12; i++)
                 {
-                    Directory.CreateDirectory("c:\\dropbox\\Facture\\" + datefacture.Year.ToString() + "\\pneus\\" + i.ToString());
+                    Directory.CreateDirectory("c:/dropbox/Facture/" + datefacture.Year.ToString() + "/pneus/" + i.ToString());
                 }
-                Directory.CreateDirectory("c:\\dropbox\\Facture\\" + datefacture.Year.ToString() + "\\mecanique");
+                Directory.CreateDirectory("c:/dropbox/Facture/" + datefacture.Year.ToString() + "/mecanique");
                 for (int i = 1; i <= 12; i++)
                 {
-                    Directory.CreateDirectory("c:\\dropbox\\Facture\\" + datefacture.Year.ToString() + "\\mecanique\\" + i.ToString());
+                    Directory.CreateDirectory("c:/dropbox/Facture/" + datefacture.Year.ToString() + "/mecanique/" + i.ToString());
                 }
             }
         }
@@ -2022,7 +2021,7 @@ namespace GestionCentreMontagePneus
                 Page myPage = new Page(PageSize.A4, PageOrientation.Portrait);
                 PDFGraphics g = myPage.Graphics;
 
-                scheminFacture = ConfigurationManager.AppSettings["rep_base"].Trim().Replace("/", "\\") + "media\\gabarit\\Mecanique.jpg";
+                scheminFacture = ConfigurationManager.AppSettings["rep_base"].Trim() + "media/gabarit/Mecanique.jpg";
                 System.Drawing.Image oImg = System.Drawing.Image.FromFile(scheminFacture);
                 g.DrawImage(oImg, 0, 0, myPage.Width, myPage.Height, PictureAlignment.LeftOrTop, SizeMode.Stretch);
 
@@ -2165,13 +2164,13 @@ namespace GestionCentreMontagePneus
                 myDocument.Pages.Add(myPage);
 
 
-                scheminFacture = ConfigurationManager.AppSettings["rep_base"].Trim().Replace("/", "\\") + "Mecanique.pdf";
+                scheminFacture = ConfigurationManager.AppSettings["rep_base"].Trim() + "Mecanique.pdf";
                 TestRepDropbox(Convert.ToDateTime(tbDate.Text.ToString().Trim()));
-                sSauvegarde = "c:\\dropbox\\facture\\";
+                sSauvegarde = "c:/dropbox/Facture/";
                 sSauvegarde = sSauvegarde.ToString().Trim() + Convert.ToDateTime(tbDate.Text.ToString().Trim()).Year.ToString();
-                sSauvegarde = sSauvegarde.ToString().Trim() + "\\mecanique\\";
+                sSauvegarde = sSauvegarde.ToString().Trim() + "/mecanique/";
                 sSauvegarde = sSauvegarde.ToString().Trim() + Convert.ToDateTime(tbDate.Text.ToString().Trim()).Month.ToString();
-                sSauvegarde = sSauvegarde.ToString().Trim() + "\\facture_";
+                sSauvegarde = sSauvegarde.ToString().Trim() + "/facture_";
                 sSauvegarde = sSauvegarde.ToString().Trim() + tbNumero.Text.ToString().Trim();
                 if (tbTva.Text.ToString().Trim() != "")
                 {
@@ -2192,7 +2191,7 @@ namespace GestionCentreMontagePneus
                 }
 
                 File.Copy(scheminFacture, sSauvegarde, true);
-                System.Diagnostics.Process.Start(scheminFacture);
+                System.Diagnostics.Process.Start("xdg-open", "\"" + scheminFacture + "\"");
             }
             catch (Exception ex)
             {
@@ -2352,19 +2351,19 @@ namespace GestionCentreMontagePneus
                         // from the date, number and VAT number on screen. The path uses tbNumero
                         // and the query uses tbNumeroDocument; after affDocument both hold the
                         // same number.
-                        scheminFacture = "c:\\dropbox\\Facture\\";
+                        scheminFacture = "c:/dropbox/Facture/";
                         scheminFacture = scheminFacture.Trim() + Convert.ToDateTime(tbDate.Text.Trim()).Year.ToString();
                         
                         if (cbDocument.Text.Trim() == "facture")
                         {
-                            scheminFacture = scheminFacture.Trim() + "\\pneus\\";
+                            scheminFacture = scheminFacture.Trim() + "/pneus/";
                         }
                         else
                         {
-                            scheminFacture = scheminFacture.Trim() + "\\mecanique\\";
+                            scheminFacture = scheminFacture.Trim() + "/mecanique/";
                         }
                         scheminFacture = scheminFacture.Trim() + Convert.ToDateTime(tbDate.Text.ToString().Trim()).Month.ToString();
-                        scheminFacture = scheminFacture.ToString().Trim() + "\\facture_";
+                        scheminFacture = scheminFacture.ToString().Trim() + "/facture_";
                         scheminFacture = scheminFacture.ToString().Trim() + tbNumero.Text.ToString().Trim();
                         if (tbTva.Text.ToString().Trim() != "")
                         {

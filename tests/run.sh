@@ -7,8 +7,8 @@ bash "$racine/services.sh" gcmp_test || exit 1
 dotnet build "$racine/tests/GestionCentreMontagePneus.Tests.csproj" -nologo -v q || exit 1
 paquets=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 cd "$racine/tests/bin/Debug/net48"
-rm -f resultats.xml
-LANG=fr_BE.UTF-8 xvfb-run -a -s "-screen 0 1600x1000x24" \
+rm -f resultats.xml documents-ouverts.txt
+PATH="$racine/tests/outils:$PATH" LANG=fr_BE.UTF-8 xvfb-run -a -s "-screen 0 1600x1000x24" \
     mono "$paquets/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     GestionCentreMontagePneus.Tests.dll -parallel none -noshadow -xml resultats.xml
 python3 - <<'FIN'
