@@ -231,6 +231,11 @@ namespace GestionCentreMontagePneus.Tests
             Declencher(champ, "OnKeyPress", new KeyPressEventArgs(touche));
         }
 
+        public static void Fixer(object cible, string nom, object valeur)
+        {
+            cible.GetType().GetField(nom, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cible, valeur);
+        }
+
         /// <summary>
         /// Un champ privé d'une fenêtre (contrôle ou variable).
         /// </summary>

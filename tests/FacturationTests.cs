@@ -102,5 +102,253 @@ namespace GestionCentreMontagePneus.Tests
                 Assert.True(f.IsDisposed);
             });
         }
+
+        /// <summary>
+        /// Un client avec ses véhicules ; rend son id.
+        /// </summary>
+        private static int Client(string nom, string prenom, string pays, string tva, params string[] plaques)
+        {
+            Base.Executer("insert into client (nom, prenom, adresse, cp, ville, pays, tva) values (@p0, @p1, 'Grand-Rue 5', '1000', 'Bruxelles', @p2, @p3)", nom, prenom, pays, tva);
+            int id = Convert.ToInt32(Base.Valeur("select max(id_client) from client"));
+            foreach (string plaque in plaques)
+            {
+                Base.Executer("insert into voiture (id_client, chassis, plaque, remarque) values (@p0, @p1, @p2, 'Golf')", id, "WVWZZZ1KZ" + plaque.Replace("-", ""), plaque);
+            }
+            return id;
+        }
+
+        private static void Choisir(frmFacturation f, string suggestion)
+        {
+            TextBox tbNom = C<TextBox>(f, "tbNom");
+            tbNom.Text = tbNom.AutoCompleteCustomSource.Cast<string>().Single(s => s.StartsWith(suggestion));
+            Programme.Declencher(tbNom, "OnLeave", EventArgs.Empty);
+        }
+
+        [Fact]
+        public void Un_client_connu_et_son_vehicule_se_retrouvent_par_le_nom_et_la_plaque()
+        {
+            Base.Vider("client", "voiture");
+            Client("Martin", "Paul", "Belgique", "", "1-AAA-111", "2-BBB-222");
+            Client("Simon", "Anne", "France", "FR 123", "3-CCC-333");
+            Programme.Avec("atelier", "atelier", (fBase, boites) =>
+            {
+                frmFacturation f = Programme.Ouvrir<frmFacturation>(fBase.btFacturation);
+                Choisir(f, "Simon Anne");
+                Assert.Equal("Anne", C<TextBox>(f, "tbPrenom").Text);
+                Assert.Equal("FR 123", C<TextBox>(f, "tbTva").Text);
+                Assert.Equal("3-CCC-333", C<ComboBox>(f, "cbPlaque").Text);
+                Assert.Equal("WVWZZZ1KZ3CCC333", C<TextBox>(f, "tbChassis").Text);
+
+                Choisir(f, "Martin Paul");
+                ComboBox cbPlaque = C<ComboBox>(f, "cbPlaque");
+                Assert.Equal(new[] { "1-AAA-111", "2-BBB-222" }, cbPlaque.Items.Cast<string>());
+                Assert.Equal("", C<TextBox>(f, "tbChassis").Text);
+                cbPlaque.SelectedIndex = 1;
+                Assert.Equal("WVWZZZ1KZ2BBB222", C<TextBox>(f, "tbChassis").Text);
+                Assert.Equal(Base.Valeur("select id_voiture from voiture where plaque = '2-BBB-222'"), f.idVehicule);
+
+                cbPlaque.Text = "9-ZZZ-999";
+                Programme.Declencher(cbPlaque, "OnValidated", EventArgs.Empty);
+                Assert.Equal(0, f.idVehicule);
+                Assert.Equal("", C<TextBox>(f, "tbChassis").Text);
+                cbPlaque.Text = "1-AAA-111";
+                Programme.Declencher(cbPlaque, "OnValidated", EventArgs.Empty);
+                Assert.Equal("WVWZZZ1KZ1AAA111", C<TextBox>(f, "tbChassis").Text);
+                Assert.Empty(boites.Textes);
+            });
+        }
+
+        [Fact]
+        public void Les_lignes_suivent_quantite_prix_et_remise_et_la_tva_se_repartit()
+        {
+            Base.Vider("produit", "client", "voiture");
+            Base.Executer("insert into produit (id, produit, type, stock, prix) values (1, 'Montage tourisme', 'S', 0, 15), (7, 'Valve', 'P', 50, 120), (8, 'Equilibrage', 'S', 0, 100)");
+            Client("Simon", "Anne", "France", "FR 123");
+            Programme.Avec("atelier", "atelier", (fBase, boites) =>
+            {
+                frmFacturation f = Programme.Ouvrir<frmFacturation>(fBase.btFacturation);
+                DataGridView produits = C<DataGridView>(f, "dgvProduitService");
+                DataGridView lignes = C<DataGridView>(f, "dgvFacture");
+                Func<string, string> montant = label => C<Label>(f, label).Text.Replace('\u00a0', ' ');
+                // Recherche par nom (sans chiffre) ou par id
+                C<TextBox>(f, "tbProduitService").Text = "e";
+                Assert.Equal(3, produits.Rows.Count);
+                C<TextBox>(f, "tbProduitService").Text = "7";
+                Assert.Equal("Valve", produits.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
+                DoubleClic(produits, 0);
+                C<TextBox>(f, "tbProduitService").Text = "Equilibrage";
+                DoubleClic(produits, 0);
+                // Un client belge paie 21 %
+                Assert.Equal(new object[] { "7", "Valve", "120,00", "120,00", "0", "non", "21" },
+                    new[] { 1, 2, 4, 6, 7, 8, 9 }.Select(c => lignes.Rows[0].Cells[c].Value).ToArray());
+
+                Cellule(f, 0, 3, "2");
+                Assert.Equal(240d, lignes.Rows[0].Cells[7].Value);
+                // Remise 12,5 % : prix de vente 105
+                Cellule(f, 0, 5, "12.5");
+                Assert.Equal("105", lignes.Rows[0].Cells[6].Value);
+                Assert.Equal(210d, lignes.Rows[0].Cells[7].Value);
+                // Prix de vente 85 sur 100 : remise 15 %
+                Cellule(f, 1, 3, "1");
+                Cellule(f, 1, 6, "85");
+                Assert.Equal("15", lignes.Rows[1].Cells[5].Value);
+                Assert.Equal("295,00 €", montant("lblTotHtva"));
+                Assert.Equal("61,95 €", montant("lblTva21"));
+                // Une ligne à 6 %, une autre tapée par son id, à 0 %
+                lignes.Rows[1].Cells[9].Value = "6";
+                Programme.Declencher(lignes, "OnCellEndEdit", new DataGridViewCellEventArgs(9, 1));
+                lignes.Rows.Add();
+                Cellule(f, 2, 1, "1");
+                Assert.Equal("Montage tourisme", lignes.Rows[2].Cells[2].Value);
+                Cellule(f, 2, 3, "4");
+                lignes.Rows[2].Cells[9].Value = "0";
+                Programme.Declencher(lignes, "OnCellEndEdit", new DataGridViewCellEventArgs(9, 2));
+                Assert.Equal("355,00 €", montant("lblTotHtva"));
+                Assert.Equal("44,10 €", montant("lblTva21"));
+                Assert.Equal("5,10 €", montant("lblTva6"));
+                Assert.Equal("404,20 €", montant("lblTotTvaC"));
+
+                // Un client étranger avec un numéro de TVA paie 0 %
+                Choisir(f, "Simon Anne");
+                C<TextBox>(f, "tbProduitService").Text = "7";
+                DoubleClic(produits, 0);
+                Assert.Equal("0", lignes.Rows[3].Cells[9].Value);
+                C<ToolStripButton>(f, "btNouveauDocument").PerformClick();
+                Assert.Equal("", C<TextBox>(f, "tbNom").Text + C<TextBox>(f, "tbNumero").Text);
+                Assert.Equal(1, lignes.Rows.Count);
+                Assert.Empty(boites.Textes);
+            });
+        }
+
+        [Fact]
+        public void La_numerotation_suit_la_graine_et_le_dernier_document_de_chaque_serie()
+        {
+            int an = DateTime.Now.Year;
+            Programme.Avec("atelier", "atelier", (fBase, boites) =>
+            {
+                frmFacturation f = Programme.Ouvrir<frmFacturation>(fBase.btFacturation);
+                Func<string, string, string, string> numero = (table, graine, dernier) =>
+                {
+                    Base.Vider(table);
+                    if (dernier != null)
+                    {
+                        Base.Executer("insert into " + table + " (numero, date) values (@p0, now()), ('Tmp99', now())", dernier);
+                    }
+                    Programme.Fixer(f, table == "facture" ? "NumFacture" : "NumMecanique", graine);
+                    C<ToolStripButton>(f, "btNumero").PerformClick();
+                    return C<TextBox>(f, "tbNumero").Text;
+                };
+                // Graine de l'année : après le dernier document, sauf si elle est devant
+                Assert.Equal("13." + an, numero("facture", "5." + an, "12." + an));
+                Assert.Equal("50." + an, numero("facture", "50." + an, "12." + an));
+                // Graine d'une année passée : après le dernier document de l'année, sinon 1
+                Assert.Equal("13." + an, numero("facture", "5." + (an - 1), "12." + an));
+                Assert.Equal("1." + an, numero("facture", "5." + (an - 1), "12." + (an - 1)));
+                // Table vide
+                Assert.Equal("5." + an, numero("facture", "5." + an, null));
+                Assert.Equal("1." + an, numero("facture", "5." + (an - 1), null));
+
+                C<ToolStripComboBox>(f, "cbDocument").SelectedIndex = 1;
+                Assert.Equal("Facture Mécanique Vide", C<ToolStripButton>(f, "btNouveauDocument").Text);
+                Assert.Equal(an + ".13", numero("mecanique", an + ".5", an + ".12"));
+                Assert.Equal(an + ".1", numero("mecanique", (an - 1) + ".5", (an - 1) + ".12"));
+                Assert.Empty(boites.Textes);
+            });
+        }
+
+        [Fact]
+        public void Une_facture_pneus_modifiee_puis_supprimee_rend_son_stock()
+        {
+            Base.Vider("pneus", "produit", "client", "voiture", "facture", "detailfacture");
+            int id = Base.Pneus("PIRELLI", "Camionnette", "Hiver", 215, 65, 16, "109", "R", "CARRIER", 150, 10);
+            Client("Martin", "Paul", "Belgique", "", "1-AAA-111");
+            string numero = "1." + DateTime.Now.Year;
+            string archive = "c:/dropbox/Facture/" + DateTime.Now.Year + "/pneus/" + DateTime.Now.Month + "/facture_" + numero + ".pdf";
+            Programme.Avec("atelier", "atelier", (fBase, boites) =>
+            {
+                frmFacturation f = Programme.Ouvrir<frmFacturation>(fBase.btFacturation);
+                Choisir(f, "Martin Paul");
+                C<TextBox>(f, "tbDimension").Text = "215 65 16";
+                DoubleClic(C<DataGridView>(f, "dgvPneus"), 0);
+                Cellule(f, 0, 3, "4");
+                C<ToolStripButton>(f, "btEnregistrer").PerformClick();
+                Assert.Equal(6, Base.Valeur("select stock from pneus where id = @p0", id));
+                Assert.True(File.Exists(archive));
+
+                f = Programme.Ouvrir<frmFacturation>(fBase.btFacturation);
+                C<ToolStripTextBox>(f, "tbNumeroDocument").Text = numero;
+                C<ToolStripButton>(f, "btAfficher").PerformClick();
+                Assert.Equal("Martin", C<TextBox>(f, "tbNom").Text);
+                Assert.Equal("1-AAA-111", C<ComboBox>(f, "cbPlaque").Text);
+                Assert.Equal("4", C<DataGridView>(f, "dgvFacture").Rows[0].Cells[3].Value);
+                Cellule(f, 0, 3, "3");
+                C<ToolStripButton>(f, "btEnregistrer").PerformClick();
+                Assert.Contains("La facture Pneus n°" + numero + " a bien été sauvegardée", boites.Textes.Last());
+                Assert.Equal(7, Base.Valeur("select stock from pneus where id = @p0", id));
+                Assert.Equal(3, Base.Valeur("select quantite from detailfacture"));
+
+                boites.Reponse = DialogResult.Yes;
+                C<ToolStripButton>(f, "btSupprimer").PerformClick();
+                Assert.Contains("Le document n°" + numero + " a bien été supprimé", boites.Textes.Last());
+                Assert.Equal(10, Base.Valeur("select stock from pneus where id = @p0", id));
+                Assert.Equal(0L, Base.Valeur("select count(*) from facture"));
+                Assert.Equal(0L, Base.Valeur("select count(*) from detailfacture"));
+                Assert.False(File.Exists(archive));
+                Assert.Equal("", C<TextBox>(f, "tbNom").Text);
+                Assert.Equal(4, boites.Textes.Count);
+            });
+        }
+
+        [Fact]
+        public void Une_facture_mecanique_est_enregistree_listee_du_jour_affichee_et_supprimee()
+        {
+            Base.Vider("produit", "client", "voiture", "mecanique", "detailmecanique");
+            string description = "Diagnostic complet du train avant avec contrôle de la géométrie, des rotules et des amortisseurs";
+            Base.Executer("insert into produit (id, produit, type, stock, prix) values (8, @p0, 'S', 0, 100)", description);
+            Client("Martin", "Paul", "Belgique", "", "1-AAA-111");
+            string numero = DateTime.Now.Year + ".1";
+            string archive = "c:/dropbox/Facture/" + DateTime.Now.Year + "/mecanique/" + DateTime.Now.Month + "/facture_" + numero + ".pdf";
+            Programme.Avec("atelier", "atelier", (fBase, boites) =>
+            {
+                frmFacturation f = Programme.Ouvrir<frmFacturation>(fBase.btFacturation);
+                C<ToolStripComboBox>(f, "cbDocument").SelectedIndex = 1;
+                Choisir(f, "Martin Paul");
+                C<TextBox>(f, "tbProduitService").Text = "8";
+                DoubleClic(C<DataGridView>(f, "dgvProduitService"), 0);
+                Cellule(f, 0, 3, "2");
+                C<ToolStripButton>(f, "btEnregistrer").PerformClick();
+                Assert.Contains("La Facture Mécanique n°" + numero + " a bien été sauvegardé", boites.Textes[0]);
+                Assert.Equal(1L, Base.Valeur("select count(*) from detailmecanique"));
+                Assert.Contains("./Mecanique.pdf", File.ReadAllLines("documents-ouverts.txt"));
+                Assert.Equal(File.ReadAllBytes("Mecanique.pdf"), File.ReadAllBytes(archive));
+                string texte = TextePdf("Mecanique.pdf");
+                foreach (string attendu in new[] { "Martin Paul", "1-AAA-111", numero, "200,00 €", "42,00 €", "242,00 €" })
+                {
+                    Assert.Contains(attendu, texte);
+                }
+                // La description plus large que la colonne passe à la ligne
+                Assert.DoesNotContain(description, texte);
+                string[] lignes = texte.Split('\n').Select(l => l.Trim()).ToArray();
+                int debut = Array.FindIndex(lignes, l => l.StartsWith("Diagnostic complet"));
+                Assert.Equal(description, string.Join(" ", lignes.Skip(debut).TakeWhile(l => l != "").Select(l => l.Split(new[] { "  " }, StringSplitOptions.RemoveEmptyEntries)[0])));
+
+                f = Programme.Ouvrir<frmFacturation>(fBase.btFacturation);
+                C<ToolStripComboBox>(f, "cbDocument").SelectedIndex = 1;
+                C<ToolStripButton>(f, "btDocumentJour").PerformClick();
+                DataGridView jour = ((frmDocumentJour)Application.OpenForms["frmDocumentJour"]).dgvListeDocument;
+                Assert.Equal(2, jour.Rows.Count);
+                Assert.Equal(new object[] { numero, DateTime.Now.ToString("dd/MM/yyyy"), "Martin", "Paul", "Golf", "1-AAA-111" }, Enumerable.Range(0, 6).Select(c => jour.Rows[0].Cells[c].Value).ToArray());
+                Assert.Equal(new object[] { "Total :", "242,00" }, new[] { jour.Rows[1].Cells[7].Value, jour.Rows[1].Cells[8].Value });
+
+                C<ToolStripTextBox>(f, "tbNumeroDocument").Text = numero;
+                Programme.Touche(C<ToolStripTextBox>(f, "tbNumeroDocument").Control, '\r');
+                Assert.Equal(description, C<DataGridView>(f, "dgvFacture").Rows[0].Cells[2].Value);
+                boites.Reponse = DialogResult.Yes;
+                C<ToolStripButton>(f, "btSupprimer").PerformClick();
+                Assert.Equal(0L, Base.Valeur("select count(*) from mecanique"));
+                Assert.Equal(0L, Base.Valeur("select count(*) from detailmecanique"));
+                Assert.False(File.Exists(archive));
+            });
+        }
     }
 }
