@@ -162,15 +162,25 @@ namespace GestionCentreMontagePneus.Tests
         /// </summary>
         public static void Avec(string utilisateur, string mdp, Action<frmBase, Boites> test, DialogResult reponse = DialogResult.OK)
         {
+            AuLogin((fBase, boites) =>
+            {
+                Identifier(utilisateur, mdp);
+                test(fBase, boites);
+            }, reponse);
+        }
+
+        /// <summary>
+        /// Comme Avec, mais le test commence devant frmLogin.
+        /// </summary>
+        public static void AuLogin(Action<frmBase, Boites> test, DialogResult reponse = DialogResult.OK)
+        {
             Ecran.Executer(() =>
             {
                 using (Boites boites = new Boites(reponse))
                 {
                     try
                     {
-                        frmBase fBase = Demarrer();
-                        Identifier(utilisateur, mdp);
-                        test(fBase, boites);
+                        test(Demarrer(), boites);
                     }
                     finally
                     {

@@ -40,26 +40,14 @@ namespace GestionCentreMontagePneus.Tests
         [Fact]
         public void Un_mauvais_mot_de_passe_et_Administrateur_sont_refuses()
         {
-            Ecran.Executer(() =>
+            Programme.AuLogin((fBase, boites) =>
             {
-                using (Boites boites = new Boites())
-                {
-                    frmBase fBase = Programme.Demarrer();
-                    try
-                    {
-                        Assert.False(fBase.Enabled);
-                        Programme.Identifier("atelier", "faux");
-                        Programme.Identifier("Administrateur", "atelier");
-                        Assert.Equal(2, boites.Textes.FindAll(t => t.Contains("mot de passe non valide")).Count);
-                        Assert.NotNull(Application.OpenForms["frmLogin"]);
-                        Assert.False(fBase.Enabled || fBase.btStock.Enabled);
-                    }
-                    finally
-                    {
-                        Application.OpenForms["frmLogin"].Dispose();
-                        fBase.Dispose();
-                    }
-                }
+                Assert.False(fBase.Enabled);
+                Programme.Identifier("atelier", "faux");
+                Programme.Identifier("Administrateur", "atelier");
+                Assert.Equal(2, boites.Textes.FindAll(t => t.Contains("mot de passe non valide")).Count);
+                Assert.NotNull(Application.OpenForms["frmLogin"]);
+                Assert.False(fBase.Enabled || fBase.btStock.Enabled);
             });
         }
 

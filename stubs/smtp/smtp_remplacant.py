@@ -30,6 +30,9 @@ def certificat(dossier):
         shutil.copy(cert, "/usr/local/share/ca-certificates/" + NOM + ".crt")
         subprocess.run(["update-ca-certificates"], check=True, capture_output=True)
     contexte = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    # Le SmtpClient de Mono propose TLS 1.0 : le serveur l'accepte aussi.
+    contexte.minimum_version = ssl.TLSVersion.TLSv1
+    contexte.set_ciphers("DEFAULT:@SECLEVEL=0")
     contexte.load_cert_chain(cert, cle)
     return contexte
 
