@@ -198,6 +198,14 @@ namespace GestionCentreMontagePneus
             bt.Text = txtBt;
             bt.TextAlign = ContentAlignment.MiddleCenter;
         }
+        /// <summary>
+        /// Mono 6.8 lays a ToolStripTextBox out with a width of 0, whatever its Size: its box gets
+        /// back the designer's width as a minimum, so that it can be seen and clicked.
+        /// </summary>
+        public void tbDesignLargeur(ToolStripTextBox tb, int largeur)
+        {
+            tb.Control.MinimumSize = new Size(largeur, 0);
+        }
         public int PixelWidth(Button bt)
         {
             //Mesure la longueur d'un texte selon la police et le renvoi en entier pour le button.width

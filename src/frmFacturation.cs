@@ -44,6 +44,7 @@ namespace GestionCentreMontagePneus
         public frmFacturation()
         {
             InitializeComponent();
+            dApp.tbDesignLargeur(tbNumeroDocument, 200);
             fBase = (frmBase)Application.OpenForms["frmBase"];
             fBase.dLastAction = DateTime.Now;
             listeClient();

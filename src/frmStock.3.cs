@@ -39,6 +39,11 @@ namespace GestionCentreMontagePneus
             {
                 InitializeComponent();
 
+                dApp.tbDesignLargeur(tbDimension, 100);
+                dApp.tbDesignLargeur(tbMarque, 100);
+                dApp.tbDesignLargeur(tbProfil, 100);
+                dApp.tbDesignLargeur(tbProduitOuService, 250);
+
                 // Every handler writes fBase.dLastAction, so the form expects an open form named
                 // "frmBase" to exist.
                 fBase = (frmBase)Application.OpenForms["frmBase"];
