@@ -49,6 +49,7 @@ namespace GestionCentreMontagePneus.Tests
         {
             Base.Vider("pneus", "produit", "client", "voiture", "facture", "detailfacture", "codepostal");
             int id = Base.Pneus("MICHELIN", "Tourisme", "Hiver", 205, 55, 16, "91", "H", "ALPIN", 100, 10);
+            Base.Pneus("PIRELLI", "Tourisme", "Hiver", 195, 65, 15, "91", "T", "SOTTOZERO", 90, 4);
             Base.Executer("insert into produit (id, produit, type, stock, prix) values (1, 'Montage tourisme', 'S', 0, 15)");
             Base.Executer("insert into codepostal (cp, ville, pays) values ('4000', 'Liège', 'Belgique')");
             Programme.Avec("atelier", "atelier", (fBase, boites) =>
@@ -67,8 +68,18 @@ namespace GestionCentreMontagePneus.Tests
                 C<TextBox>(f, "tbChassis").Text = "VF1AB000123456789";
                 C<TextBox>(f, "tbKm").Text = "45000";
 
-                C<TextBox>(f, "tbDimension").Text = "2055516";
+                // Recherche des pneus par saison (en stock), marque et dimension
                 DataGridView pneus = C<DataGridView>(f, "dgvPneus");
+                C<ComboBox>(f, "cbSaison").Text = "Eté";
+                Assert.Equal(0, pneus.Rows.Count);
+                C<ComboBox>(f, "cbSaison").Text = "Hiver";
+                Assert.Equal(2, pneus.Rows.Count);
+                C<TextBox>(f, "tbMarque").Text = "MICH";
+                Assert.Equal(1, pneus.Rows.Count);
+                C<TextBox>(f, "tbDimension").Text = "205 16";
+                Assert.Equal(1, pneus.Rows.Count);
+                C<TextBox>(f, "tbMarque").Text = "";
+                C<TextBox>(f, "tbDimension").Text = "2055516";
                 Assert.Equal(1, pneus.Rows.Count);
                 DoubleClic(pneus, 0);
                 DataGridView lignes = C<DataGridView>(f, "dgvFacture");

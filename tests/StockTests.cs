@@ -200,25 +200,33 @@ namespace GestionCentreMontagePneus.Tests
         }
 
         [Fact]
-        public void Les_droits_du_stock_suivent_le_groupe_qui_reprend_la_main()
+        public void Les_droits_du_stock_et_de_l_agenda_suivent_le_groupe_qui_reprend_la_main()
         {
+            Base.Vider("pneus");
+            int id = Base.Pneus("MICHELIN", "Tourisme", "Hiver", 205, 55, 16, "91", "H", "ALPIN", 100, 4);
             Base.Executer("delete from utilisateur where nom = 'vendeur'");
             Base.Executer("delete from groupe where id = 3");
             Base.Executer("delete from autorisation where gid = 3");
             Base.Executer("insert into groupe (id, nom) values (3, 'Vente')");
-            Base.Executer("insert into autorisation (gid, client, stock, agenda, facturation, gardiennage, statistique, aff_prix_tarif, aff_prix_cal) values (3, 1, 0, 1, 1, 0, 0, 0, 0)");
+            Base.Executer("insert into autorisation (gid, client, stock, agenda, facturation, gardiennage, statistique, aff_prix_tarif, aff_prix_cal) values (3, 1, 0, 0, 1, 0, 0, 0, 0)");
             Base.Executer("insert into utilisateur (nom, mdp, gid, email) values ('vendeur', @p0, 3, 'vendeur@garage.example')", frmLogin.Encrypt("vendeur", "ENCRYPTION_KEY_PLACEHOLDER", true));
             Programme.Avec("patron", "patron", (fBase, boites) =>
             {
                 frmStock fStock = Programme.Ouvrir<frmStock>(fBase.btStock);
+                Chercher(fStock, "2055516");
+                Choisir(Grille(fStock), "id", id);
+                C<ToolStripButton>(fStock, "btReservation").PerformClick();
+                frmAgenda fAgenda = (frmAgenda)Application.OpenForms["frmAgenda"];
+                fStock = Programme.Ouvrir<frmStock>(fBase.btStock);
                 Assert.True(fStock.affPrixTarif && fStock.affPrixCal && C<ToolStripButton>(fStock, "btAjtPneus").Enabled);
                 fBase.dLastAction = DateTime.Now.AddHours(-1);
                 Assert.True(Ecran.Attendre(() => Application.OpenForms["frmLogin"] != null));
                 Programme.Identifier("vendeur", "vendeur");
                 Assert.False(fStock.affPrixTarif || fStock.affPrixCal);
                 Assert.False(C<ToolStripButton>(fStock, "btAjtPneus").Enabled || C<ToolStripButton>(fStock, "btModPneus").Enabled || C<ToolStripButton>(fStock, "btSupProduit").Enabled);
-                Assert.True(C<ToolStripButton>(fStock, "btReservation").Enabled);
-                Assert.False(fBase.btStock.Enabled);
+                Assert.True(C<ToolStripButton>(fStock, "btReservation").Enabled && fStock.Enabled);
+                Assert.False(fAgenda.Enabled);
+                Assert.False(fBase.btStock.Enabled || fBase.btAgenda.Enabled);
             });
         }
 
