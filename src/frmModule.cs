@@ -9,7 +9,7 @@ namespace GestionCentreMontagePneus
     /// </summary>
     public class frmModule : Form
     {
-        protected frmBase fBase;
+        private frmBase fBase;
         private int iColonneDroit;
 
         /// <param name="iColonneDroit">position du droit du module dans la table autorisation</param>
