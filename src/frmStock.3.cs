@@ -29,6 +29,13 @@ namespace GestionCentreMontagePneus
         public bool appTri = true;
 
         /// <summary>
+        /// Set when the form opens and at each change of tab, taken back by tabPage1_Enter and
+        /// tabPage2_Enter: Mono raises a tab page's Enter on every focus move inside the page, and
+        /// the page is reset only when the tab itself is entered, as on Windows.
+        /// </summary>
+        bool entreeOnglet = true;
+
+        /// <summary>
         /// Sets the icon, labels and buttons from the application settings, then applies
         /// permissions and puts focus on the dimension box. Any failure is logged and shown, and
         /// the form still opens.
@@ -279,7 +286,11 @@ namespace GestionCentreMontagePneus
 
         private void tabPage1_Enter(object sender, EventArgs e)
         {
-            effZoneRecherche();
+            if (entreeOnglet)
+            {
+                entreeOnglet = false;
+                effZoneRecherche();
+            }
         }
 
         /// <summary>
@@ -354,6 +365,7 @@ namespace GestionCentreMontagePneus
 
         private void tabControlStock_SelectedIndexChanged(object sender, EventArgs e)
         {
+            entreeOnglet = true;
             // Recherche des Pneus
             if (tabControlStock.SelectedIndex == 0)
             {

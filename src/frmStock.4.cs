@@ -344,7 +344,11 @@ namespace GestionCentreMontagePneus
 
         private void tabPage2_Enter(object sender, EventArgs e)
         {
-            affProduit();
+            if (entreeOnglet)
+            {
+                entreeOnglet = false;
+                affProduit();
+            }
         }
 
         /// <summary>

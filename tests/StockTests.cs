@@ -39,8 +39,12 @@ namespace GestionCentreMontagePneus.Tests
             Programme.Touche(tbDimension.Control, '\r');
         }
 
+        /// <summary>
+        /// Comme un clic sur la ligne : le focus passe de la case de recherche à la grille.
+        /// </summary>
         private static void Choisir(DataGridView grille, string colonne, object valeur)
         {
+            Assert.True(grille.Focus());
             DataGridViewRow ligne = grille.Rows.Cast<DataGridViewRow>().First(r => r.Cells[colonne].Value.ToString() == valeur.ToString());
             grille.CurrentCell = ligne.Cells[1];
             ligne.Selected = true;
@@ -268,21 +272,22 @@ namespace GestionCentreMontagePneus.Tests
                 Assert.Equal(new object[] { "Montage l été", "S", 0, 12.50m }, new object[] { produit["produit"], produit["type"], produit["stock"], produit["prix"] });
 
                 DataGridView grille = C<DataGridView>(fStock, "dgvStockProduit");
-                C<ToolStripTextBox>(fStock, "tbProduitOuService").Text = "ontage";
-                Assert.Equal(1, grille.Rows.Count);
+                Base.Executer("insert into produit (produit, type, stock, prix) values ('Valve', 'P', 50, 3.5)");
                 C<ToolStripTextBox>(fStock, "tbProduitOuService").Text = "pneus";
                 Assert.Equal(0, grille.Rows.Count);
-                C<ToolStripTextBox>(fStock, "tbProduitOuService").Text = "";
+                C<ToolStripTextBox>(fStock, "tbProduitOuService").Text = "ontage";
+                Assert.Equal(1, grille.Rows.Count);
                 Choisir(grille, "id", produit["id"]);
+                Assert.Equal(1, grille.Rows.Count);
                 C<ToolStripButton>(fStock, "btModProduit").PerformClick();
                 Assert.Equal("Service", C<TextBox>(fStock, "tbType").Text);
                 Saisir(fStock, "tbPrix", "15");
                 C<Button>(fStock, "btSauvProduit").PerformClick();
-                Assert.Equal(15m, Base.Valeur("select prix from produit"));
+                Assert.Equal(15m, Base.Valeur("select prix from produit where id = @p0", produit["id"]));
 
                 Choisir(grille, "id", produit["id"]);
                 C<ToolStripButton>(fStock, "btSupProduit").PerformClick();
-                Assert.Equal(0L, Base.Valeur("select count(*) from produit"));
+                Assert.Equal("Valve", Base.Valeur("select group_concat(produit) from produit"));
                 Assert.Single(boites.Textes);
             });
         }
