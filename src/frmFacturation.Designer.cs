@@ -675,7 +675,7 @@ namespace GestionCentreMontagePneus
             this.dgvPneus.ReadOnly = true;
             this.dgvPneus.Size = new System.Drawing.Size(633, 163);
             this.dgvPneus.TabIndex = 4;
-            this.dgvPneus.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvPneus_RowHeaderMouseDoubleClick);
+            this.dgvPneus.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dgvRecherche_MouseDoubleClick);
             // 
             // gbProduitService
             // 
@@ -716,7 +716,7 @@ namespace GestionCentreMontagePneus
             this.dgvProduitService.ReadOnly = true;
             this.dgvProduitService.Size = new System.Drawing.Size(625, 163);
             this.dgvProduitService.TabIndex = 3;
-            this.dgvProduitService.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvProduitService_RowHeaderMouseDoubleClick);
+            this.dgvProduitService.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dgvRecherche_MouseDoubleClick);
             // 
             // tbProduitService
             // 

@@ -984,6 +984,15 @@ namespace GestionCentreMontagePneus
             double PUOrigin = 0, PUvente = 0, remise = 0, Qty = 0;
             DataGridViewRow dgvrFacture;
 
+            // Mono ends the edit while the row is still the new-row placeholder and makes it a
+            // line only afterwards: the handler runs again, once and without a sender, when the
+            // line is made.
+            if (sender != null && dgvFacture.Rows[e.RowIndex].IsNewRow)
+            {
+                BeginInvoke(new Action(() => dgvFacture_CellEndEdit(null, e)));
+                return;
+            }
+
             if (e.ColumnIndex == 6 || e.ColumnIndex == 4)
             {
                 dgvrFacture = dgvFacture.Rows[e.RowIndex];
@@ -1255,6 +1264,7 @@ namespace GestionCentreMontagePneus
             int i = 0, j = 0, dbId = 0;
             Boolean Create = false, AddFacture = true;
             fBase.dLastAction = DateTime.Now;
+            affRemiseTexte();
             try
             {
                 if (tbNom.Text.Trim() != "")
@@ -1592,6 +1602,21 @@ namespace GestionCentreMontagePneus
             fFacture = this;
         }
 
+        /// <summary>
+        /// Mono's check box cell keeps a bool and ignores TrueValue and FalseValue: column 8 gets
+        /// back "oui" or "non" before the lines are saved or printed.
+        /// </summary>
+        private void affRemiseTexte()
+        {
+            foreach (DataGridViewRow dgvrFacture in dgvFacture.Rows)
+            {
+                if (dgvrFacture.Cells[8].Value is bool)
+                {
+                    dgvrFacture.Cells[8].Value = (bool)dgvrFacture.Cells[8].Value ? affRemise.TrueValue : affRemise.FalseValue;
+                }
+            }
+        }
+
         private void btImprimer_Click(object sender, EventArgs e)
         {
             fBase.dLastAction = DateTime.Now;
@@ -1608,6 +1633,7 @@ namespace GestionCentreMontagePneus
         {
             fBase.dLastAction = DateTime.Now;
             CalcFacture();
+            affRemiseTexte();
             DataRow DrFacture;
             if (mSql == null)
             {
@@ -2494,8 +2520,8 @@ namespace GestionCentreMontagePneus
                 {
                     fDocJour.dgvListeDocument.Rows.Add();
                 }
-                // Row 0 is filled in place for the first document. Later documents are clones of
-                // it that are then added.
+                // Row 0 is filled in place for the first document. Later documents are new empty
+                // rows of the same cells that are then added.
                 dgvrDocument = fDocJour.dgvListeDocument.Rows[0];
                 for (i = 0; i < dsDocument.Tables["Document"].Rows.Count; i++)
                 {
@@ -2503,7 +2529,8 @@ namespace GestionCentreMontagePneus
                     drDocument = dsDocument.Tables["Document"].Rows[i];
                     if (i > 0)
                     {
-                        dgvrDocument = (DataGridViewRow)fDocJour.dgvListeDocument.Rows[0].Clone();
+                        dgvrDocument = new DataGridViewRow();
+                        dgvrDocument.CreateCells(fDocJour.dgvListeDocument);
                     }
                     dgvrDocument.Cells[0].Value = drDocument[1];
                     dgvrDocument.Cells[1].Value = Convert.ToDateTime(drDocument[2]).ToString("dd/MM/yyyy");
@@ -2548,7 +2575,8 @@ namespace GestionCentreMontagePneus
             // The total row is only added when something was summed.
             if (aTotal > 0)
             {
-                dgvrDocument = (DataGridViewRow)fDocJour.dgvListeDocument.Rows[0].Clone();
+                dgvrDocument = new DataGridViewRow();
+                dgvrDocument.CreateCells(fDocJour.dgvListeDocument);
                 dgvrDocument.Cells[7].Value = "Total :";
                 dgvrDocument.Cells[8].Value = aTotal.ToString("0.00");
                 fDocJour.dgvListeDocument.Rows.Add(dgvrDocument);
@@ -2597,6 +2625,28 @@ namespace GestionCentreMontagePneus
 
         private void tbNom_Enter(object sender, EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// Mono's grid never raises RowHeaderMouseDoubleClick; MouseDoubleClick comes once per
+        /// double-click on Mono and on Windows, so a double-click on a row header of a search grid
+        /// runs that grid's RowHeaderMouseDoubleClick handler.
+        /// </summary>
+        private void dgvRecherche_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo htiLigne = ((DataGridView)sender).HitTest(e.X, e.Y);
+            if (htiLigne.Type == DataGridViewHitTestType.RowHeader)
+            {
+                DataGridViewCellMouseEventArgs eLigne = new DataGridViewCellMouseEventArgs(-1, htiLigne.RowIndex, e.X, e.Y, e);
+                if (sender == dgvPneus)
+                {
+                    dgvPneus_RowHeaderMouseDoubleClick(sender, eLigne);
+                }
+                else
+                {
+                    dgvProduitService_RowHeaderMouseDoubleClick(sender, eLigne);
+                }
+            }
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -29,11 +30,41 @@ namespace GestionCentreMontagePneus.Tests
             Programme.Declencher(grille, "OnCellEndEdit", new DataGridViewCellEventArgs(colonne, ligne));
         }
 
+        /// <summary>
+        /// Un double-clic sur l'en-tête de la ligne, après le clic qui la choisit.
+        /// </summary>
         private static void DoubleClic(DataGridView grille, int ligne)
         {
             grille.CurrentCell = grille.Rows[ligne].Cells[0];
             grille.Rows[ligne].Selected = true;
-            Programme.Declencher(grille, "OnRowHeaderMouseDoubleClick", new DataGridViewCellMouseEventArgs(-1, ligne, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            Rectangle r = grille.GetRowDisplayRectangle(ligne, false);
+            Programme.Declencher(grille, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, r.X + 5, r.Y + r.Height / 2, 0));
+        }
+
+        /// <summary>
+        /// Tape une valeur dans la ligne vide du bas de la grille des lignes, par son éditeur.
+        /// </summary>
+        private static void TaperNouvelleLigne(DataGridView grille, int colonne, string valeur)
+        {
+            grille.CurrentCell = grille.Rows[grille.NewRowIndex].Cells[colonne];
+            grille.BeginEdit(true);
+            grille.EditingControl.Text = valeur;
+            grille.NotifyCurrentCellDirty(true);
+            grille.EndEdit();
+        }
+
+        /// <summary>
+        /// Coche « Afficher Remise » d'une ligne d'un clic, puis passe à sa quantité.
+        /// </summary>
+        private static void Cocher(DataGridView grille, int ligne)
+        {
+            grille.CurrentCell = grille.Rows[ligne].Cells[8];
+            Rectangle r = grille.GetCellDisplayRectangle(8, ligne, false);
+            MouseEventArgs clic = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Programme.Declencher(grille, "OnMouseDown", clic);
+            Programme.Declencher(grille, "OnMouseUp", clic);
+            Programme.Declencher(grille, "OnMouseClick", clic);
+            grille.CurrentCell = grille.Rows[ligne].Cells[3];
         }
 
         private static string TextePdf(string fichier)
@@ -87,10 +118,13 @@ namespace GestionCentreMontagePneus.Tests
                 Assert.Equal("Montage tourisme", lignes.Rows[1].Cells[2].Value);
                 Cellule(f, 0, 3, "4");
                 Cellule(f, 1, 3, "4");
+                // Prix de vente 85 sur 100 : remise 15 %, affichée
+                Cellule(f, 0, 6, "85");
+                Cocher(lignes, 0);
                 Func<string, string> montant = label => C<Label>(f, label).Text.Replace('\u00a0', ' ');
-                Assert.Equal("460,00 €", montant("lblTotHtva"));
-                Assert.Equal("96,60 €", montant("lblTva21"));
-                Assert.Equal("556,60 €", montant("lblTotTvaC"));
+                Assert.Equal("400,00 €", montant("lblTotHtva"));
+                Assert.Equal("84,00 €", montant("lblTva21"));
+                Assert.Equal("484,00 €", montant("lblTotTvaC"));
 
                 C<ToolStripButton>(f, "btEnregistrer").PerformClick();
                 string numero = "1." + DateTime.Now.Year;
@@ -99,11 +133,11 @@ namespace GestionCentreMontagePneus.Tests
                 Assert.Equal(numero, facture["numero"]);
                 Assert.Equal("Dupont", Base.Valeur("select nom from client where id_client = @p0", facture["id_client"]));
                 Assert.Equal("1-ABC-123", Base.Valeur("select plaque from voiture where id_voiture = @p0", facture["id_voiture"]));
-                Assert.Equal(2L, Base.Valeur("select count(*) from detailfacture where id_facture = @p0", facture["id_facture"]));
+                Assert.Equal(new object[] { "oui", "non" }, Base.Table("select aff_rem from detailfacture where id_facture = @p0 order by id_detailfacture", facture["id_facture"]).Rows.Cast<DataRow>().Select(r => r[0]));
                 Assert.Equal(6, Base.Valeur("select stock from pneus where id = @p0", id));
 
                 string texte = TextePdf("Facture.pdf");
-                foreach (string attendu in new[] { "Dupont jean", "rue des Pneus 1", "4000 Liège", numero, "205 55 16 91H MICHELIN ALPIN", "Montage tourisme", "460,00 €", "96,60 €", "556,60 €" })
+                foreach (string attendu in new[] { "Dupont jean", "rue des Pneus 1", "4000 Liège", numero, "205 55 16 91H MICHELIN ALPIN", "15%", "Montage tourisme", "400,00 €", "84,00 €", "484,00 €" })
                 {
                     Assert.Contains(attendu, texte);
                 }
@@ -208,9 +242,8 @@ namespace GestionCentreMontagePneus.Tests
                 // Une ligne à 6 %, une autre tapée par son id, à 0 %
                 lignes.Rows[1].Cells[9].Value = "6";
                 Programme.Declencher(lignes, "OnCellEndEdit", new DataGridViewCellEventArgs(9, 1));
-                lignes.Rows.Add();
-                Cellule(f, 2, 1, "1");
-                Assert.Equal("Montage tourisme", lignes.Rows[2].Cells[2].Value);
+                TaperNouvelleLigne(lignes, 1, "1");
+                Assert.True(Ecran.Attendre(() => "Montage tourisme".Equals(lignes.Rows[2].Cells[2].Value)));
                 Cellule(f, 2, 3, "4");
                 lignes.Rows[2].Cells[9].Value = "0";
                 Programme.Declencher(lignes, "OnCellEndEdit", new DataGridViewCellEventArgs(9, 2));
@@ -350,6 +383,7 @@ namespace GestionCentreMontagePneus.Tests
                 Assert.Equal(2, jour.Rows.Count);
                 Assert.Equal(new object[] { numero, DateTime.Now.ToString("dd/MM/yyyy"), "Martin", "Paul", "Golf", "1-AAA-111" }, Enumerable.Range(0, 6).Select(c => jour.Rows[0].Cells[c].Value).ToArray());
                 Assert.Equal(new object[] { "Total :", "242,00" }, new[] { jour.Rows[1].Cells[7].Value, jour.Rows[1].Cells[8].Value });
+                Assert.All(Enumerable.Range(0, 7), c => Assert.Null(jour.Rows[1].Cells[c].Value));
 
                 C<ToolStripTextBox>(f, "tbNumeroDocument").Text = numero;
                 Programme.Touche(C<ToolStripTextBox>(f, "tbNumeroDocument").Control, '\r');
