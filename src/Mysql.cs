@@ -17,6 +17,8 @@ namespace GestionCentreMontagePneus
     public class Mysql
     {
         public MySqlConnection Connection;
+        //Id créé par le dernier insdata de cet objet, que lastid rend
+        private long dernierIdInsere;
 
         public void connect()
         {
@@ -155,11 +157,16 @@ namespace GestionCentreMontagePneus
 
                                                 }
                                             }
-                                            catch
+                                            catch (Exception err4)
                                             {
                                                 Connection.Dispose();
+                                                MessageBox.Show("Erreur lors de la connexion à la base de données : " + err4.Message.Trim(), "Erreur...", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                                             }
 
+                                        }
+                                        else
+                                        {
+                                            MessageBox.Show("Erreur lors de la connexion à la base de données : " + err3.Message.Trim(), "Erreur...", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                                         }
                                     }
 
@@ -173,6 +180,10 @@ namespace GestionCentreMontagePneus
 
 
                         }
+                        else
+                        {
+                            MessageBox.Show("Erreur lors de la connexion à la base de données : " + err2.Message.Trim(), "Erreur...", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                        }
 
                     }
 
@@ -180,6 +191,10 @@ namespace GestionCentreMontagePneus
 
 
 
+                }
+                else
+                {
+                    MessageBox.Show("Erreur lors de la connexion à la base de données : " + err.Message.Trim(), "Erreur...", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                 }
 
 
@@ -352,7 +367,7 @@ namespace GestionCentreMontagePneus
             return ds;
         }
 
-        //Sélectionner le dernier ID inséré dans la table.
+        //Sélectionner le dernier ID inséré dans la table par cet objet (0 s'il n'y en a pas).
         public int lastid(string col, string table)
         {
             MySqlCommand command;
@@ -375,7 +390,8 @@ namespace GestionCentreMontagePneus
                 try
                 {
                     command = Connection.CreateCommand();
-                    command.CommandText = "SELECT MAX(" + col + ") FROM " + table;
+                    command.CommandText = "SELECT " + col + " FROM " + table + " WHERE " + col + " = @id";
+                    command.Parameters.AddWithValue("@id", dernierIdInsere);
                     adr2.SelectCommand = command;
                     adr2.Fill(lastds, "resultat");
                     adr2.Dispose();
@@ -413,6 +429,7 @@ namespace GestionCentreMontagePneus
         {
             MySqlCommand command;
             int nb = 0;
+            dernierIdInsere = 0;
 
             if (Connection == null)
             {
@@ -430,6 +447,7 @@ namespace GestionCentreMontagePneus
                     command = Connection.CreateCommand();
                     command.CommandText = req;
                     nb = command.ExecuteNonQuery();
+                    dernierIdInsere = command.LastInsertedId;
                     command.Dispose();
 
                     log(System.DateTime.Now, "INS", "Ajout de données réalisée avec succès : " + req.Trim());

@@ -257,10 +257,7 @@ namespace GestionCentreMontagePneus
                     // Client columns by position: 1 nom, 2 prenom, 3 adresse, 4 cp, 5 ville, 6
                     // pays, 7 tva. Reordering the client table changes what lands in each box.
                     dClient = dsClient.Tables["resultat"].Rows[0];
-                    // Ids must fit in Int16; above 32767, Convert.ToInt16 throws
-                    // OverflowException. The same limit applies to every Convert.ToInt16 on an id
-                    // in this form.
-                    idClient = Convert.ToInt16(idClientGet);
+                    idClient = Convert.ToInt32(idClientGet);
                     tbNom.Text = dClient[1].ToString();
                     tbPrenom.Text = dClient[2].ToString();
                     tbAdresse.Text = dClient[3].ToString();
@@ -280,7 +277,7 @@ namespace GestionCentreMontagePneus
                             dClient = dsClient.Tables["resultat"].Rows[0];
                             // Vehicle columns by position: 0 id_voiture, 2 chassis, 3 plaque, 4
                             // remarque.
-                            idVehicule = Convert.ToInt16(dClient[0].ToString().Trim());
+                            idVehicule = Convert.ToInt32(dClient[0].ToString().Trim());
                             cbPlaque.Text = dClient[3].ToString();
                             tbChassis.Text = dClient[2].ToString();
                             tbRem.Text = dClient[4].ToString();
@@ -405,7 +402,7 @@ namespace GestionCentreMontagePneus
                 if (dsVeh.Tables.Contains("resultat") && dsVeh.Tables["resultat"].Rows.Count > 0)
                 {
                     DataRow drVeh = dsVeh.Tables["resultat"].Rows[0];
-                    idVehicule = Convert.ToInt16(drVeh[0].ToString().Trim());
+                    idVehicule = Convert.ToInt32(drVeh[0].ToString().Trim());
                     tbChassis.Text = drVeh[2].ToString().Trim();
                     tbRem.Text = drVeh[4].ToString().Trim();
                     tbKm.Focus();
@@ -1236,7 +1233,7 @@ namespace GestionCentreMontagePneus
                 if (dsVeh.Tables.Contains("resultat") && dsVeh.Tables["resultat"].Rows.Count > 0)
                 {
                     DataRow drVeh = dsVeh.Tables["resultat"].Rows[0];
-                    idVehicule = Convert.ToInt16(drVeh[0].ToString().Trim());
+                    idVehicule = Convert.ToInt32(drVeh[0].ToString().Trim());
                     tbChassis.Text = drVeh[2].ToString().Trim();
                     tbRem.Text = drVeh[4].ToString().Trim();
                 }
@@ -1299,7 +1296,7 @@ namespace GestionCentreMontagePneus
                     if (dsTmp.Tables.Contains("resultat") && dsTmp.Tables["resultat"].Rows.Count == 1)
                     {
                         drTmp = dsTmp.Tables["resultat"].Rows[0];
-                        idClient = Convert.ToInt16(drTmp[0]);
+                        idClient = Convert.ToInt32(drTmp[0]);
                     }
                     else
                     {
@@ -1320,7 +1317,7 @@ namespace GestionCentreMontagePneus
                         if (dsTmp.Tables.Contains("resultat") && dsTmp.Tables["resultat"].Rows.Count == 1)
                         {
                             drTmp = dsTmp.Tables["resultat"].Rows[0];
-                            idVehicule = Convert.ToInt16(drTmp[0]);
+                            idVehicule = Convert.ToInt32(drTmp[0]);
                         }
                         else
                         {
@@ -1370,7 +1367,7 @@ namespace GestionCentreMontagePneus
                         if (dsTmp.Tables.Contains("resultat") && dsTmp.Tables["resultat"].Rows.Count == 1)
                         {
                             drTmp = dsTmp.Tables["resultat"].Rows[0];
-                            idDocument = Convert.ToInt16(drTmp[0].ToString().Trim());
+                            idDocument = Convert.ToInt32(drTmp[0].ToString().Trim());
                             // tbDate holds dd/MM/yyyy and is parsed with the current culture,
                             // which must read the day first. The stored time is always 00:00:00,
                             // which btDocumentJour_Click relies on when it matches today exactly.
@@ -1421,13 +1418,13 @@ namespace GestionCentreMontagePneus
                                                 // Quantities must be whole numbers that fit in
                                                 // Int16. "1,5" throws FormatException here, after
                                                 // the line itself was already inserted.
-                                                mSql.upddata("update pneus set stock = stock - " + Convert.ToInt16(dgvFacture.Rows[i].Cells[3].Value.ToString().Trim()) + " where id = " + Convert.ToInt16(dgvFacture.Rows[i].Cells[0].Value.ToString().Trim()));
+                                                mSql.upddata("update pneus set stock = stock - " + Convert.ToInt16(dgvFacture.Rows[i].Cells[3].Value.ToString().Trim()) + " where id = " + Convert.ToInt32(dgvFacture.Rows[i].Cells[0].Value.ToString().Trim()));
                                             }
                                             else if (dgvFacture.Rows[i].Cells[1].Value.ToString().Trim() != "" && dgvFacture.Rows[i].Cells[1].Value.ToString().Trim() != "0")
                                             {
                                                 // Only produit rows of type 'P' carry stock; other
                                                 // types are left unchanged.
-                                                mSql.upddata("update produit set stock = stock - " + Convert.ToInt16(dgvFacture.Rows[i].Cells[3].Value.ToString().Trim()) + " where id = " + Convert.ToInt16(dgvFacture.Rows[i].Cells[1].Value.ToString().Trim()) + " and type='P'");
+                                                mSql.upddata("update produit set stock = stock - " + Convert.ToInt16(dgvFacture.Rows[i].Cells[3].Value.ToString().Trim()) + " where id = " + Convert.ToInt32(dgvFacture.Rows[i].Cells[1].Value.ToString().Trim()) + " and type='P'");
                                             }
                                         }
                                         // idRendezVous is set to 0 after the first line written.
@@ -1435,7 +1432,7 @@ namespace GestionCentreMontagePneus
                                         // for that first line's tyre.
                                         if (idRendezVous != 0)
                                         {
-                                            mSql.upddata("update pneus set reservation = (reservation - " + Convert.ToInt16(dgvFacture.Rows[i].Cells[3].Value.ToString().Trim()) + ") where id = " + Convert.ToInt16(dgvFacture.Rows[i].Cells[0].Value.ToString().Trim()));
+                                            mSql.upddata("update pneus set reservation = (reservation - " + Convert.ToInt16(dgvFacture.Rows[i].Cells[3].Value.ToString().Trim()) + ") where id = " + Convert.ToInt32(dgvFacture.Rows[i].Cells[0].Value.ToString().Trim()));
                                             idRendezVous = 0;
                                         }
                                     }
@@ -1471,7 +1468,7 @@ namespace GestionCentreMontagePneus
                                     mSql = new Mysql();
                                 }
                                 dsDocument = mSql.seldata("select * from detail" + cbDocument.Text.Trim() + " where id_" + cbDocument.Text.Trim() + " = " + idDocument);
-                                if (dsDocument.Tables.Contains("resultat") && dsDocument.Tables["resultat"].Rows.Count > 0)
+                                if (dsDocument.Tables.Contains("resultat"))
                                 {
                                     // Count - 1 leaves out the new-row placeholder at the end of
                                     // the grid.
@@ -1521,11 +1518,11 @@ namespace GestionCentreMontagePneus
                                                 // stock + 4 - 2, so two tyres go back into stock. A
                                                 // line with no saved match has dbId 0, so its whole
                                                 // quantity leaves stock.
-                                                mSql.upddata("update pneus set stock = (stock + " + dbId + " - " + Convert.ToInt16(dgvFacture.Rows[i].Cells[3].Value.ToString().Trim()) + ") where id = " + Convert.ToInt16(dgvFacture.Rows[i].Cells[0].Value.ToString().Trim()));
+                                                mSql.upddata("update pneus set stock = (stock + " + dbId + " - " + Convert.ToInt16(dgvFacture.Rows[i].Cells[3].Value.ToString().Trim()) + ") where id = " + Convert.ToInt32(dgvFacture.Rows[i].Cells[0].Value.ToString().Trim()));
                                             }
                                             else if (dgvFacture.Rows[i].Cells[1].Value.ToString().Trim() != "" && dgvFacture.Rows[i].Cells[1].Value.ToString().Trim() != "0")
                                             {
-                                                mSql.upddata("update produit set stock = (stock + " + dbId + " - " + Convert.ToInt16(dgvFacture.Rows[i].Cells[3].Value.ToString().Trim()) + ") where id = " + Convert.ToInt16(dgvFacture.Rows[i].Cells[1].Value.ToString().Trim()) + " and type='P'");
+                                                mSql.upddata("update produit set stock = (stock + " + dbId + " - " + Convert.ToInt16(dgvFacture.Rows[i].Cells[3].Value.ToString().Trim()) + ") where id = " + Convert.ToInt32(dgvFacture.Rows[i].Cells[1].Value.ToString().Trim()) + " and type='P'");
                                             }
                                         }
                                     }
@@ -1551,11 +1548,11 @@ namespace GestionCentreMontagePneus
                                             {
                                                 if (drTmp[2].ToString().Trim() != "" && drTmp[2].ToString().Trim() != "0")
                                                 {
-                                                    mSql.upddata("update pneus set stock = (stock + " + Convert.ToInt16(drTmp[5].ToString().Trim()) + ") where id = " + Convert.ToInt16(drTmp[2].ToString().Trim()));
+                                                    mSql.upddata("update pneus set stock = (stock + " + Convert.ToInt16(drTmp[5].ToString().Trim()) + ") where id = " + Convert.ToInt32(drTmp[2].ToString().Trim()));
                                                 }
                                                 else if (drTmp[3].ToString().Trim() != "" && drTmp[3].ToString().Trim() != "0")
                                                 {
-                                                    mSql.upddata("update produit set stock = (stock + " + Convert.ToInt16(drTmp[5].ToString().Trim()) + ") where id = " + Convert.ToInt16(drTmp[3].ToString().Trim()) + " and type='P'");
+                                                    mSql.upddata("update produit set stock = (stock + " + Convert.ToInt16(drTmp[5].ToString().Trim()) + ") where id = " + Convert.ToInt32(drTmp[3].ToString().Trim()) + " and type='P'");
                                                 }
                                             }
                                         }
@@ -1651,7 +1648,7 @@ namespace GestionCentreMontagePneus
             DrFacture = dsFacture.Tables["resultat"].Rows[0];
             // idFacture holds the header id of either type. FacturePdf uses it to find the linked
             // gardiennage row.
-            idFacture = Convert.ToInt16(DrFacture[0].ToString().Trim());
+            idFacture = Convert.ToInt32(DrFacture[0].ToString().Trim());
             if(cbDocument.Text.Trim() == "facture")
             {
                 FacturePdf();
@@ -1950,6 +1947,8 @@ namespace GestionCentreMontagePneus
                 nbPage1 = (dgvFacture.Rows.Count - 1) / 25 + 1;
                 g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPage1.ToString(), fRegular, 8);
                 myDocument.Pages.Add(myPage);
+                // Each page has its copy of the template: the image file is released here.
+                oImg.Dispose();
 
 
                 // The PDF is written to a fixed working file under rep_base, overwritten at each
@@ -2141,7 +2140,7 @@ namespace GestionCentreMontagePneus
                         g.DrawString(325, icol, tbTva.Text.ToString().Trim(), fRegular, 12);
                         icol = icol + fRegular.Height(12) + 25;
                         g.DrawString(75, icol, tbDate.Text.ToString().Trim(), fRegular, 12);
-                        g.DrawString(325, icol, tbNumero.Text.ToString().Trim(), fBold, 12);
+                        g.DrawString(500, icol, tbNumero.Text.ToString().Trim(), fBold, 12);
                         icol = icol + fRegular.Height(12) + 11;
                         g.DrawString(80, icol, tbRem.Text.ToString().Trim(), fRegular, 12);
                         g.DrawString(420, icol, tbChassis.Text.ToString().Trim(), fRegular, 12);
@@ -2189,6 +2188,8 @@ namespace GestionCentreMontagePneus
                 nbPage1 = (dgvFacture.Rows.Count - 1) / 25 + 1;
                 g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPage1.ToString(), fRegular, 8);
                 myDocument.Pages.Add(myPage);
+                // Each page has its copy of the template: the image file is released here.
+                oImg.Dispose();
 
 
                 scheminFacture = ConfigurationManager.AppSettings["rep_base"].Trim() + "Mecanique.pdf";
@@ -2268,7 +2269,7 @@ namespace GestionCentreMontagePneus
                     EffacerDonneeProduitService();
                     dgvFacture.Rows.Clear();
                     drDonne = dsDocument.Tables["DocumentDB"].Rows[0];
-                    idFacture = Convert.ToInt16(drDonne[0]);
+                    idFacture = Convert.ToInt32(drDonne[0]);
                     tbDate.Text = Convert.ToDateTime(drDonne[2]).ToString("dd/MM/yyyy");
                     // Copying the number into tbNumero makes the next save find this document and
                     // take the update path.
@@ -2290,7 +2291,7 @@ namespace GestionCentreMontagePneus
                             tbPays.Text = drLigne[6].ToString().Trim();
                             tbTva.Text = drLigne[7].ToString().Trim();
                         }
-                        if (drDonne[4].ToString().Trim() != "" && drDonne[4].ToString().Trim() != "4")
+                        if (drDonne[4].ToString().Trim() != "" && drDonne[4].ToString().Trim() != "0")
                         {
                             dsDonne.Clear();
                             drLigne = null;
@@ -2410,9 +2411,8 @@ namespace GestionCentreMontagePneus
                         if (dsMec.Tables.Contains("resultat") && dsMec.Tables["resultat"].Rows.Count == 1)
                         {
                             drTemp = dsMec.Tables["resultat"].Rows[0];
-                            dbId = Convert.ToInt16(drTemp[0].ToString().Trim());
-                            // Stock is given back only for tyre invoices. The header is deleted
-                            // only when lines were found.
+                            dbId = Convert.ToInt32(drTemp[0].ToString().Trim());
+                            // Stock is given back only for tyre invoices.
                             if (cbDocument.Text.Trim() == "facture")
                             {
                                 dsMec.Clear();
@@ -2426,16 +2426,16 @@ namespace GestionCentreMontagePneus
                                         drTemp = dsMec.Tables["resultat"].Rows[i];
                                         if (drTemp[2].ToString().Trim() != "" && drTemp[2].ToString().Trim() != "0")
                                         {
-                                            mSql.upddata("update pneus set stock = (stock + " + Convert.ToInt16(drTemp[5].ToString().Trim()) + ") where id = " + Convert.ToInt16(drTemp[2].ToString().Trim()));
+                                            mSql.upddata("update pneus set stock = (stock + " + Convert.ToInt16(drTemp[5].ToString().Trim()) + ") where id = " + Convert.ToInt32(drTemp[2].ToString().Trim()));
                                         }
                                         else if (drTemp[3].ToString().Trim() != "" && drTemp[3].ToString().Trim() != "0")
                                         {
-                                            mSql.upddata("update produit set stock = (stock + " + Convert.ToInt16(drTemp[5].ToString().Trim()) + ") where id = " + Convert.ToInt16(drTemp[3].ToString().Trim()) + " and type='P'");
+                                            mSql.upddata("update produit set stock = (stock + " + Convert.ToInt16(drTemp[5].ToString().Trim()) + ") where id = " + Convert.ToInt32(drTemp[3].ToString().Trim()) + " and type='P'");
                                         }
                                     }
                                     mSql.deldata("delete from detail" + cbDocument.Text.Trim() + " where id_" + cbDocument.Text.Trim() + " = " + dbId);
-                                    mSql.deldata("delete from facture where id_facture = " + dbId);
                                 }
+                                mSql.deldata("delete from facture where id_facture = " + dbId);
 
                             }
                             else if (cbDocument.Text.Trim() == "mecanique")
@@ -2726,15 +2726,15 @@ namespace GestionCentreMontagePneus
             // then no second line is added for that type.
             if (ConfigurationManager.AppSettings["ceTourisme"].Trim() != "")
             {
-                ceTourisme = Convert.ToInt16(ConfigurationManager.AppSettings["ceTourisme"].Trim());
+                ceTourisme = Convert.ToInt32(ConfigurationManager.AppSettings["ceTourisme"].Trim());
             }
             if (ConfigurationManager.AppSettings["ceCamionnette"].Trim() != "")
             {
-                ceCamionnette = Convert.ToInt16(ConfigurationManager.AppSettings["ceCamionnette"].Trim());
+                ceCamionnette = Convert.ToInt32(ConfigurationManager.AppSettings["ceCamionnette"].Trim());
             }
             if (ConfigurationManager.AppSettings["ce4x4"].Trim() != "")
             {
-                ce4x4 = Convert.ToInt16(ConfigurationManager.AppSettings["ce4x4"].Trim());
+                ce4x4 = Convert.ToInt32(ConfigurationManager.AppSettings["ce4x4"].Trim());
             }
 
             aFacRow[0] = aCurrentRow[0].ToString();

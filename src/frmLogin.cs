@@ -36,7 +36,7 @@ namespace GestionCentreMontagePneus
         private string groupe = "";
         private string groupeid = "";
         private string md5Password = "";
-        private string md5Admin = "ADMIN_PASSWORD_HASH_PLACEHOLDER";
+        private string md5Admin = System.Configuration.ConfigurationManager.AppSettings["mdp_admin"];
         private string env_util = System.Configuration.ConfigurationManager.AppSettings["env_util"];
 
         public frmLogin()
@@ -434,7 +434,7 @@ namespace GestionCentreMontagePneus
                     this.mSql = new Mysql();
                 }
                 dsU = this.mSql.seldata("Select groupe.id, groupe.nom from groupe, utilisateur where groupe.id = utilisateur.gid and utilisateur.nom='" + MySqlHelper.EscapeString(this.utilisateur.Trim()) + "' and utilisateur.mdp='" + MySqlHelper.EscapeString(pwd.Trim()) + "'");
-                if (dsU.Tables[0].Rows.Count == 1)
+                if (dsU.Tables.Contains("resultat") && dsU.Tables[0].Rows.Count == 1)
                 {
                     DataRow dr = dsU.Tables[0].Rows[0];
                     this.UserLogin = true;
@@ -553,17 +553,20 @@ namespace GestionCentreMontagePneus
                         {
                             this.mSql = new Mysql();
                         }
-                        this.mSql.upddata("Update utilisateur set mdp='" + MySqlHelper.EscapeString(pwdE.Trim()) + "' where nom='" + MySqlHelper.EscapeString(this.utilisateur.Trim()) + "'");
                         dr.Delete();
                         dsU.Clear();
                         dsU.Dispose();
-                        SmtpClient client = new SmtpClient();
-                        client.Host = "smtp.mailer.example";
-                        client.Credentials = new System.Net.NetworkCredential("contact@mailer.example", "SMTP_PASSWORD_PLACEHOLDER");
-                        client.Port = 587;
-                        client.EnableSsl = true;
-                        MailMessage mm = new MailMessage("contact@mailer.example", email.Trim(), "Redéfinition du mot de passe pour " + this.utilisateur.Trim(), "Le nouveau mot de passe pour " + this.utilisateur.Trim() + " est " + pwd.Trim());
-                        client.Send(mm);
+                        // Le mot de passe n'est changé en base qu'une fois le mail parti.
+                        using (SmtpClient client = new SmtpClient())
+                        using (MailMessage mm = new MailMessage("contact@mailer.example", email.Trim(), "Redéfinition du mot de passe pour " + this.utilisateur.Trim(), "Le nouveau mot de passe pour " + this.utilisateur.Trim() + " est " + pwd.Trim()))
+                        {
+                            client.Host = "smtp.mailer.example";
+                            client.Credentials = new System.Net.NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["user_smtp"], System.Configuration.ConfigurationManager.AppSettings["mdp_smtp"]);
+                            client.Port = 587;
+                            client.EnableSsl = true;
+                            client.Send(mm);
+                        }
+                        this.mSql.upddata("Update utilisateur set mdp='" + MySqlHelper.EscapeString(pwdE.Trim()) + "' where nom='" + MySqlHelper.EscapeString(this.utilisateur.Trim()) + "'");
                         MessageBox.Show("Un email contenant votre nouveau mot de passe vient de vous être envoyé par mail.", "Nouveau mot de passe", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                     }
                     else
@@ -731,7 +734,9 @@ namespace GestionCentreMontagePneus
                     this.fBase.dLastAction = System.DateTime.Now;
                     this.fBase.btAgenda.Enabled = false;
                     this.fBase.dLastAction = System.DateTime.Now;
+                    this.fBase.btFacturation.Enabled = false;
                     this.fBase.dLastAction = System.DateTime.Now;
+                    this.fBase.btStatistique.Enabled = false;
                     this.fBase.dLastAction = System.DateTime.Now;
                     this.fBase.btGardiennage.Enabled = false;
                     this.fBase.dLastAction = System.DateTime.Now;

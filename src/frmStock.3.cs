@@ -537,20 +537,20 @@ namespace GestionCentreMontagePneus
                             {
                                 s = dr[2].ToString().Trim();
                                 // The percentage is parsed with the current culture, so a stored
-                                // dot is turned into a comma first.
-                                s = s.Replace(".", ",");
+                                // dot is turned into its decimal separator first.
+                                s = s.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                 pHtva = pHtva - ((pHtva * Convert.ToDecimal(s))/100);
                             }
                             else if (saison == "Hiver")
                             {
                                 s = dr[3].ToString().Trim();
-                                s = s.Replace(".", ",");
+                                s = s.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                 pHtva = pHtva - ((pHtva * Convert.ToDecimal(s)) / 100);
                             }
                             else if (saison == "4 Saisons")
                             {
                                 s = dr[4].ToString().Trim();
-                                s = s.Replace(".", ",");
+                                s = s.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                                 pHtva = pHtva - ((pHtva * Convert.ToDecimal(s)) / 100);
                             }
 
@@ -875,13 +875,14 @@ namespace GestionCentreMontagePneus
                 && DateTime.Now.DayOfYear < new DateTime(DateTime.Now.Year, 9, 1).DayOfYear)
             {
                 // Set before changing the season so the resulting SelectedIndexChanged does not
-                // query again right after the grid was cleared.
-                appTri = false;
+                // query again right after the grid was cleared. When the season does not change,
+                // no event comes to set it back, so it stays true.
+                appTri = cbSaison.SelectedIndex == cbSaison.Items.IndexOf("Eté");
                 cbSaison.SelectedIndex = cbSaison.Items.IndexOf("Eté");
             }
             else
             {
-                appTri = false;
+                appTri = cbSaison.SelectedIndex == cbSaison.Items.IndexOf("Hiver");
                 cbSaison.SelectedIndex = cbSaison.Items.IndexOf("Hiver");
             }
 

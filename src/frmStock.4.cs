@@ -236,9 +236,8 @@ namespace GestionCentreMontagePneus
                 if (System.Windows.Forms.MessageBox.Show("Voulez vous vraiment supprimer ce pneus, il ce peut qu'il soit repris dans une facture ou un gardiennage ?", "Suppression d'un pneus", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
                 {
                     // The id is taken from the first selected cell, which assumes column 0 holds
-                    // the id. Convert.ToInt16 throws for ids above 32767, and this handler has no
-                    // catch.
-                    PneusId = System.Convert.ToInt16(dgvStockPneus.SelectedCells[0].Value.ToString());
+                    // the id.
+                    PneusId = System.Convert.ToInt32(dgvStockPneus.SelectedCells[0].Value.ToString());
 
                     if (mSql == null)
                     {
@@ -509,7 +508,7 @@ namespace GestionCentreMontagePneus
                 razInfoProduit();
                 // The columns are read by position from the selected cells: 0 id, 1 description, 2
                 // category code, 3 stock, 4 price.
-                ProduitId = System.Convert.ToInt16(dgvStockProduit.SelectedCells[0].Value.ToString());
+                ProduitId = System.Convert.ToInt32(dgvStockProduit.SelectedCells[0].Value.ToString());
                 tbDescription.Text = dgvStockProduit.SelectedCells[1].Value.ToString();
                 c=dgvStockProduit.SelectedCells[2].Value.ToString();
                 // Category codes are "P" for product and "S" for service. Any other code leaves
@@ -551,7 +550,7 @@ namespace GestionCentreMontagePneus
 
                 if (MessageBox.Show("Voulez vous vraiment supprimer ce produit ou ce service, il ce peut que celui-ci soit repris dans une facture ?", "Suppression d'un produit ou d'un service", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    ProduitId = System.Convert.ToInt16(dgvStockProduit.SelectedCells[0].Value.ToString());
+                    ProduitId = System.Convert.ToInt32(dgvStockProduit.SelectedCells[0].Value.ToString());
                     if (mSql == null)
                     {
                         mSql = new Mysql();
@@ -828,7 +827,7 @@ namespace GestionCentreMontagePneus
                 DataGridViewRow dgvRow = dgvStockPneus.SelectedRows[0];
                 TextBox[] champs = ChampsPneus();
                 razInfoPneus();
-                PneusId = Convert.ToInt16(dgvRow.Cells[0].Value.ToString());
+                PneusId = Convert.ToInt32(dgvRow.Cells[0].Value.ToString());
                 for (int i = 0; i < champs.Length; i++)
                 {
                     champs[i].Text = dgvRow.Cells[i + 1].Value.ToString().Trim();

@@ -155,56 +155,56 @@ namespace GestionCentreMontagePneus
                                             {
                                                 MessageBox.Show("Vous n'avez pas spécifié la quantité de pneus", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                                 fBase.dLastAction = DateTime.Now;
-                                                tIV.Focus();
+                                                tbMajRapSt_Quantite.Focus();
                                             }
                                         }
                                         else
                                         {
                                             MessageBox.Show("Vous n'avez pas spécifié l'indice de vitesse du pneus", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                             fBase.dLastAction = DateTime.Now;
-                                            tIC.Focus();
+                                            tbMajRapSt_IndVit.Focus();
                                         }
                                     }
                                     else
                                     {
                                         MessageBox.Show("Vous n'avez pas spécifié l'indice de charge du pneus", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         fBase.dLastAction = DateTime.Now;
-                                        tDiametre.Focus();
+                                        tbMajRapSt_IndCharge.Focus();
                                     }
                                 }
                                 else
                                 {
                                     MessageBox.Show("Vous n'avez pas spécifié le diametre du pneus", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     fBase.dLastAction = DateTime.Now;
-                                    tHauteur.Focus();
+                                    tbMajRapSt_Diametre.Focus();
                                 }
                             }
                             else
                             {
                                 MessageBox.Show("Vous n'avez pas spécifié la hauteur du pneus", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 fBase.dLastAction = DateTime.Now;
-                                tLargeur.Focus();
+                                tbMajRapSt_Hauteur.Focus();
                             }
                         }
                         else
                         {
                             MessageBox.Show("Vous n'avez pas spécifié la largeur du pneus", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             fBase.dLastAction = DateTime.Now;
-                            tSaison.Focus();
+                            tbMajRapSt_Largeur.Focus();
                         }
                     }
                     else
                     {
                         MessageBox.Show("Vous n'avez pas spécifié le profil du pneus", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         fBase.dLastAction = DateTime.Now;
-                        tType.Focus();
+                        tbMajRapSt_Profil.Focus();
                     }
                 }
                 else
                 {
                     MessageBox.Show("Vous n'avez pas spécifié la marque du pneus", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     fBase.dLastAction = DateTime.Now;
-                    tMarque.Focus();
+                    tbMajRapSt_Marque.Focus();
                 }
             }
             catch (Exception ex)

@@ -1,12 +1,13 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 using Xunit;
 
 namespace GestionCentreMontagePneus.Tests
 {
     /// <summary>
-    /// Démarrage, identification (frmLogin sur frmBase), verrouillage après inactivité et purge
-    /// du log.
+    /// Démarrage, identification (frmLogin sur frmBase), verrouillage après inactivité, connexion
+    /// à la base et purge du log.
     /// </summary>
     public class BaseTests
     {
@@ -65,6 +66,53 @@ namespace GestionCentreMontagePneus.Tests
                 Assert.True(fStock.Enabled);
                 Assert.Null(Application.OpenForms["frmLogin"]);
             });
+        }
+
+        [Fact]
+        public void Le_login_revenu_et_ferme_sans_identification_coupe_tous_les_modules()
+        {
+            Programme.Avec("patron", "patron", (fBase, boites) =>
+            {
+                fBase.dLastAction = DateTime.Now.AddMinutes(-16);
+                Assert.True(Ecran.Attendre(() => Application.OpenForms["frmLogin"] != null));
+                Application.OpenForms["frmLogin"].Close();
+                Assert.True(fBase.Enabled);
+                Assert.False(fBase.btClient.Enabled || fBase.btStock.Enabled || fBase.btAgenda.Enabled || fBase.btFacturation.Enabled
+                    || fBase.btGardiennage.Enabled || fBase.btStatistique.Enabled || fBase.btUtilisateur.Enabled || fBase.btConfiguration.Enabled);
+            });
+        }
+
+        [Fact]
+        public void Sans_base_joignable_l_erreur_de_connexion_est_montree()
+        {
+            ConnectionStringSettings principale = ConfigurationManager.ConnectionStrings["cStringDBprim"];
+            string chaine = principale.ConnectionString;
+            Programme.AuLogin((fBase, boites) =>
+            {
+                try
+                {
+                    // Aucun serveur n'écoute sur ce port
+                    principale.ConnectionString = chaine.Replace("Port=3306", "Port=1");
+                    Programme.Identifier("atelier", "atelier");
+                }
+                finally
+                {
+                    principale.ConnectionString = chaine;
+                }
+                Assert.Contains(boites.Textes, t => t.Contains("Erreur lors de la connexion à la base de données"));
+                Assert.NotNull(Application.OpenForms["frmLogin"]);
+            });
+        }
+
+        [Fact]
+        public void Le_dernier_id_est_celui_de_sa_propre_insertion()
+        {
+            Base.Vider("client");
+            Mysql mSql = new Mysql();
+            mSql.insdata("insert into client (nom) values ('Premier')");
+            // Un autre poste ajoute un client entre-temps
+            Base.Executer("insert into client (nom) values ('Second')");
+            Assert.Equal(Base.Valeur("select id_client from client where nom = 'Premier'"), mSql.lastid("id_client", "client"));
         }
 
         [Fact]

@@ -344,6 +344,40 @@ namespace GestionCentreMontagePneus.Tests
         }
 
         [Fact]
+        public void Une_facture_sans_ligne_s_affiche_avec_son_vehicule_recoit_ses_lignes_et_se_supprime()
+        {
+            Base.Vider("produit", "client", "voiture", "facture", "detailfacture");
+            Base.Executer("insert into produit (id, produit, type, stock, prix) values (7, 'Valve', 'P', 50, 120)");
+            // Les véhicules d'id 1 à 4 ; la première facture est celle du véhicule 4
+            int client = Client("Martin", "Paul", "Belgique", "", "1-AAA-111", "2-BBB-222", "3-CCC-333", "4-DDD-444");
+            string an = DateTime.Now.Year.ToString();
+            Base.Executer("insert into facture (numero, date, id_client, id_voiture, km) values (@p0, curdate(), @p1, 4, '1000'), (@p2, curdate(), @p1, 0, '0')", "1." + an, client, "2." + an);
+            Programme.Avec("atelier", "atelier", (fBase, boites) =>
+            {
+                frmFacturation f = Programme.Ouvrir<frmFacturation>(fBase.btFacturation);
+                C<ToolStripTextBox>(f, "tbNumeroDocument").Text = "1." + an;
+                C<ToolStripButton>(f, "btAfficher").PerformClick();
+                Assert.Equal("4-DDD-444", C<ComboBox>(f, "cbPlaque").Text);
+                C<TextBox>(f, "tbProduitService").Text = "7";
+                DoubleClic(C<DataGridView>(f, "dgvProduitService"), 0);
+                Cellule(f, 0, 3, "2");
+                C<ToolStripButton>(f, "btEnregistrer").PerformClick();
+                Assert.Contains("La facture Pneus n°1." + an + " a bien été sauvegardée", boites.Textes.Last());
+                Assert.Equal(2, Base.Valeur("select quantite from detailfacture"));
+                Assert.Equal(48, Base.Valeur("select stock from produit where id = 7"));
+
+                // Le dossier d'archive du mois, d'où la suppression retire le PDF
+                Directory.CreateDirectory("c:/dropbox/Facture/" + an + "/pneus/" + DateTime.Now.Month);
+                C<ToolStripTextBox>(f, "tbNumeroDocument").Text = "2." + an;
+                C<ToolStripButton>(f, "btAfficher").PerformClick();
+                boites.Reponse = DialogResult.Yes;
+                C<ToolStripButton>(f, "btSupprimer").PerformClick();
+                Assert.Contains("Le document n°2." + an + " a bien été supprimé", boites.Textes.Last());
+                Assert.Equal("1." + an, Base.Valeur("select group_concat(numero) from facture"));
+            });
+        }
+
+        [Fact]
         public void Une_facture_mecanique_est_enregistree_listee_du_jour_affichee_et_supprimee()
         {
             Base.Vider("produit", "client", "voiture", "mecanique", "detailmecanique");

@@ -54,6 +54,8 @@ namespace GestionCentreMontagePneus.Tests
         public void Un_pneus_est_ajoute_modifie_puis_supprime()
         {
             Base.Vider("pneus");
+            // Un id au-delà de 32767
+            Base.Executer("alter table pneus auto_increment = 40000");
             Programme.Avec("patron", "patron", (fBase, boites) =>
             {
                 frmStock fStock = Programme.Ouvrir<frmStock>(fBase.btStock);
