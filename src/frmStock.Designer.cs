@@ -120,7 +120,7 @@ namespace GestionCentreMontagePneus
             this.btSupProduit = new System.Windows.Forms.ToolStripButton();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.lblMAJRapStock = new System.Windows.Forms.Label();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btAnnulerMajRapStock = new System.Windows.Forms.Button();
             this.btMajRapStock = new System.Windows.Forms.Button();
             this.tbMajRapSt_Quantite = new System.Windows.Forms.TextBox();
             this.label35 = new System.Windows.Forms.Label();
@@ -672,7 +672,7 @@ namespace GestionCentreMontagePneus
             this.tProfil.Name = "tProfil";
             this.tProfil.Size = new System.Drawing.Size(197, 21);
             this.tProfil.TabIndex = 19;
-            this.tProfil.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tProfil_KeyDown_1);
+            this.tProfil.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tProfil_KeyDown);
             this.tProfil.Leave += new System.EventHandler(this.tProfil_Leave);
             this.tProfil.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tProfil_KeyPress);
             this.tProfil.TabIndexChanged += new System.EventHandler(this.tProfil_TabIndexChanged);
@@ -1512,7 +1512,7 @@ namespace GestionCentreMontagePneus
             // tabPage3
             // 
             this.tabPage3.Controls.Add(this.lblMAJRapStock);
-            this.tabPage3.Controls.Add(this.button2);
+            this.tabPage3.Controls.Add(this.btAnnulerMajRapStock);
             this.tabPage3.Controls.Add(this.btMajRapStock);
             this.tabPage3.Controls.Add(this.tbMajRapSt_Quantite);
             this.tabPage3.Controls.Add(this.label35);
@@ -1547,17 +1547,17 @@ namespace GestionCentreMontagePneus
             this.lblMAJRapStock.TabIndex = 18;
             this.lblMAJRapStock.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // button2
+            // btAnnulerMajRapStock
             // 
-            this.button2.BackColor = System.Drawing.Color.PeachPuff;
-            this.button2.Location = new System.Drawing.Point(152, 272);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(125, 46);
-            this.button2.TabIndex = 17;
-            this.button2.TabStop = false;
-            this.button2.Text = "Annuler";
-            this.button2.UseVisualStyleBackColor = false;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btAnnulerMajRapStock.BackColor = System.Drawing.Color.PeachPuff;
+            this.btAnnulerMajRapStock.Location = new System.Drawing.Point(152, 272);
+            this.btAnnulerMajRapStock.Name = "btAnnulerMajRapStock";
+            this.btAnnulerMajRapStock.Size = new System.Drawing.Size(125, 46);
+            this.btAnnulerMajRapStock.TabIndex = 17;
+            this.btAnnulerMajRapStock.TabStop = false;
+            this.btAnnulerMajRapStock.Text = "Annuler";
+            this.btAnnulerMajRapStock.UseVisualStyleBackColor = false;
+            this.btAnnulerMajRapStock.Click += new System.EventHandler(this.btAnnulerMajRapStock_Click);
             // 
             // btMajRapStock
             // 
@@ -1568,7 +1568,7 @@ namespace GestionCentreMontagePneus
             this.btMajRapStock.TabIndex = 16;
             this.btMajRapStock.Text = "Ajouter";
             this.btMajRapStock.UseVisualStyleBackColor = false;
-            this.btMajRapStock.Click += new System.EventHandler(this.button1_Click);
+            this.btMajRapStock.Click += new System.EventHandler(this.btMajRapStock_Click);
             // 
             // tbMajRapSt_Quantite
             // 
@@ -1579,7 +1579,7 @@ namespace GestionCentreMontagePneus
             this.tbMajRapSt_Quantite.TabIndex = 15;
             this.tbMajRapSt_Quantite.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbMajRapSt_Quantite_KeyDown);
             this.tbMajRapSt_Quantite.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbMajRapSt_Quantite_KeyPress);
-            this.tbMajRapSt_Quantite.Enter += new System.EventHandler(this.tbMajRapSt_Quantite_Enter_1);
+            this.tbMajRapSt_Quantite.Enter += new System.EventHandler(this.tbMajRapSt_Quantite_Enter);
             // 
             // label35
             // 

@@ -216,7 +216,7 @@ namespace GestionCentreMontagePneus
             tRunFlat.Focus();
         }
 
-        private void tProfil_KeyDown_1(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        private void tProfil_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyData == System.Windows.Forms.Keys.Return)
             {

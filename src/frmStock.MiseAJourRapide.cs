@@ -60,7 +60,7 @@ namespace GestionCentreMontagePneus
         /// Quick stock entry: adds the quantity to the record matching brand, profile, size and
         /// indices, or creates one when none matches.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btMajRapStock_Click(object sender, EventArgs e)
         {
             try
             {
@@ -222,7 +222,7 @@ namespace GestionCentreMontagePneus
         /// Resets the quick-entry area: the label goes back to the neutral colour, all fields are
         /// emptied, and focus returns to the brand.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btAnnulerMajRapStock_Click(object sender, EventArgs e)
         {
             lblMAJRapStock.BackColor = SystemColors.Control;
             lblMAJRapStock.Text = "";
@@ -254,12 +254,10 @@ namespace GestionCentreMontagePneus
                     DataRow dTmp;
                     string[] sMarque;
                     int i;
-                    i = 0;
                     sMarque = new string[ds.Tables["resultat"].Rows.Count];
                     for (i = 0; i < ds.Tables["resultat"].Rows.Count; i++)
                     {
                         fBase.dLastAction = DateTime.Now;
-                        dTmp = null;
                         dTmp = ds.Tables["resultat"].Rows[i];
                         sMarque[i] = dTmp[0].ToString().Trim();
                     }
@@ -276,37 +274,37 @@ namespace GestionCentreMontagePneus
         {
             // Marking Enter as handled keeps the single-line TextBox from processing it further.
             // Focus then moves to the next field in entry order.
-            if (e.KeyChar == (char)13) { e.Handled = true; tbMajRapSt_Hauteur.Focus(); }
+            if (e.KeyChar == '\r') { e.Handled = true; tbMajRapSt_Hauteur.Focus(); }
             fBase.dLastAction = DateTime.Now;
         }
 
         private void tbMajRapSt_Hauteur_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) { e.Handled = true; tbMajRapSt_Diametre.Focus(); }
+            if (e.KeyChar == '\r') { e.Handled = true; tbMajRapSt_Diametre.Focus(); }
             fBase.dLastAction = DateTime.Now;
         }
 
         private void tbMajRapSt_Diametre_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) { e.Handled = true; tbMajRapSt_IndCharge.Focus(); }
+            if (e.KeyChar == '\r') { e.Handled = true; tbMajRapSt_IndCharge.Focus(); }
             fBase.dLastAction = DateTime.Now;
         }
 
         private void tbMajRapSt_IndCharge_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) { e.Handled = true; tbMajRapSt_IndVit.Focus(); }
+            if (e.KeyChar == '\r') { e.Handled = true; tbMajRapSt_IndVit.Focus(); }
             fBase.dLastAction = DateTime.Now;
         }
 
         private void tbMajRapSt_IndVit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) { e.Handled = true; tbMajRapSt_Quantite.Focus(); }
+            if (e.KeyChar == '\r') { e.Handled = true; tbMajRapSt_Quantite.Focus(); }
             fBase.dLastAction = DateTime.Now;
         }
 
         private void tbMajRapSt_Quantite_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) { e.Handled = true; btMajRapStock.Focus(); }
+            if (e.KeyChar == '\r') { e.Handled = true; btMajRapStock.Focus(); }
             fBase.dLastAction = DateTime.Now;
         }
 
@@ -320,20 +318,17 @@ namespace GestionCentreMontagePneus
                 DataSet ds = new DataSet();
                 if (mSql == null) mSql = new Mysql();
                 // The brand is upper-cased for this lookup, while the stock lookup in
-                // button1_Click uses it as typed.
+                // btMajRapStock_Click uses it as typed.
                 ds = mSql.seldata("SELECT distinct profil FROM `pneus` where marque = '" + MySqlHelper.EscapeString(tbMajRapSt_Marque.Text.Trim().ToUpper()) + "'");
                 if (ds.Tables.Contains("resultat") && ds.Tables["resultat"].Rows.Count > 0)
                 {
                     DataRow dTmp;
                     string[] sProfil;
                     int i;
-                    i = 0;
                     sProfil = new string[ds.Tables["resultat"].Rows.Count];
                     for (i = 0; i < ds.Tables["resultat"].Rows.Count; i++)
                     {
                         fBase.dLastAction = DateTime.Now;
-                        dTmp = null;
-
                         dTmp = ds.Tables["resultat"].Rows[i];
                         sProfil[i] = dTmp[0].ToString().Trim();
                     }
@@ -386,7 +381,7 @@ namespace GestionCentreMontagePneus
             tbMajRapSt_IndVit.SelectAll();
         }
 
-        private void tbMajRapSt_Quantite_Enter_1(object sender, EventArgs e)
+        private void tbMajRapSt_Quantite_Enter(object sender, EventArgs e)
         {
             tbMajRapSt_Quantite.SelectAll();
         }
@@ -457,13 +452,10 @@ namespace GestionCentreMontagePneus
                 DataRow dTmp;
                 string[] sProfil;
                 int i;
-                i = 0;
                 sProfil = new string[ds.Tables["resultat"].Rows.Count];
                 for (i = 0; i < ds.Tables["resultat"].Rows.Count; i++)
                 {
                     fBase.dLastAction = DateTime.Now;
-                    dTmp = null;
-
                     dTmp = ds.Tables["resultat"].Rows[i];
                     sProfil[i] = dTmp[0].ToString().Trim();
                 }

@@ -10,12 +10,13 @@ namespace GestionCentreMontagePneus
     public partial class frmStock : Form
     {
         /// <summary>
-        /// Holds no value yet that this file reads; kept as a form-level field.
+        /// Mode of the open edit panel, "Ajt" or "Mod": set by the add and modify buttons, read by
+        /// the save buttons.
         /// </summary>
         string tSauvegarde = "";
 
         /// <summary>
-        /// Form-level data set; TestPermission is the only call in this file that could fill it.
+        /// Form-level data set, filled by TestPermission with the group's autorisation row.
         /// </summary>
         DataSet dsPerm = new DataSet();
         string sDhrMajTarifDb = "";

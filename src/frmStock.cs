@@ -129,7 +129,7 @@ namespace GestionCentreMontagePneus
         private System.Windows.Forms.Label label30;
         private System.Windows.Forms.TextBox tbMajRapSt_Profil;
         private System.Windows.Forms.Label label29;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btAnnulerMajRapStock;
         private System.Windows.Forms.Button btMajRapStock;
         private System.Windows.Forms.Label lblMAJRapStock;
 
