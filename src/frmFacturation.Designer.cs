@@ -54,8 +54,8 @@ namespace GestionCentreMontagePneus
             this.tbKm = new System.Windows.Forms.TextBox();
             this.btEffacer = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btEffacerProduitService = new System.Windows.Forms.Button();
+            this.btEffacerPneus = new System.Windows.Forms.Button();
             this.flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
             this.lblDateFacture = new System.Windows.Forms.Label();
             this.tbDate = new System.Windows.Forms.TextBox();
@@ -390,30 +390,30 @@ namespace GestionCentreMontagePneus
             this.btEffacer.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
             this.toolTip1.SetToolTip(this.btEffacer, "Efface les informations du client");
             this.btEffacer.UseVisualStyleBackColor = true;
-            this.btEffacer.Click += new System.EventHandler(this.button1_Click);
+            this.btEffacer.Click += new System.EventHandler(this.btEffacer_Click);
             // 
-            // button1
+            // btEffacerProduitService
             // 
-            this.button1.AutoSize = true;
-            this.button1.Image = global::GestionCentreMontagePneus.Properties.Resources.gomme_16;
-            this.button1.Location = new System.Drawing.Point(466, 18);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(26, 23);
-            this.button1.TabIndex = 2;
-            this.toolTip1.SetToolTip(this.button1, "Effacer le contenu des différents filtres ainsi que le résultat de la recherche");
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.btEffacerProduitService.AutoSize = true;
+            this.btEffacerProduitService.Image = global::GestionCentreMontagePneus.Properties.Resources.gomme_16;
+            this.btEffacerProduitService.Location = new System.Drawing.Point(466, 18);
+            this.btEffacerProduitService.Name = "btEffacerProduitService";
+            this.btEffacerProduitService.Size = new System.Drawing.Size(26, 23);
+            this.btEffacerProduitService.TabIndex = 2;
+            this.toolTip1.SetToolTip(this.btEffacerProduitService, "Effacer le contenu des différents filtres ainsi que le résultat de la recherche");
+            this.btEffacerProduitService.UseVisualStyleBackColor = true;
+            this.btEffacerProduitService.Click += new System.EventHandler(this.btEffacerProduitService_Click);
             // 
-            // button2
+            // btEffacerPneus
             // 
-            this.button2.Image = global::GestionCentreMontagePneus.Properties.Resources.gomme_16;
-            this.button2.Location = new System.Drawing.Point(615, 18);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(26, 23);
-            this.button2.TabIndex = 12;
-            this.toolTip1.SetToolTip(this.button2, "Effacer le contenu des différents filtres ainsi que le résultat de la recherche");
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btEffacerPneus.Image = global::GestionCentreMontagePneus.Properties.Resources.gomme_16;
+            this.btEffacerPneus.Location = new System.Drawing.Point(615, 18);
+            this.btEffacerPneus.Name = "btEffacerPneus";
+            this.btEffacerPneus.Size = new System.Drawing.Size(26, 23);
+            this.btEffacerPneus.TabIndex = 12;
+            this.toolTip1.SetToolTip(this.btEffacerPneus, "Effacer le contenu des différents filtres ainsi que le résultat de la recherche");
+            this.btEffacerPneus.UseVisualStyleBackColor = true;
+            this.btEffacerPneus.Click += new System.EventHandler(this.btEffacerPneus_Click);
             // 
             // flowLayoutPanel2
             // 
@@ -568,7 +568,7 @@ namespace GestionCentreMontagePneus
             // 
             this.gbPneus.BackColor = System.Drawing.SystemColors.Control;
             this.gbPneus.Controls.Add(this.cbSaison);
-            this.gbPneus.Controls.Add(this.button2);
+            this.gbPneus.Controls.Add(this.btEffacerPneus);
             this.gbPneus.Controls.Add(this.label15);
             this.gbPneus.Controls.Add(this.tbMarque);
             this.gbPneus.Controls.Add(this.label14);
@@ -680,7 +680,7 @@ namespace GestionCentreMontagePneus
             // gbProduitService
             // 
             this.gbProduitService.Controls.Add(this.dgvProduitService);
-            this.gbProduitService.Controls.Add(this.button1);
+            this.gbProduitService.Controls.Add(this.btEffacerProduitService);
             this.gbProduitService.Controls.Add(this.tbProduitService);
             this.gbProduitService.Controls.Add(this.label12);
             this.gbProduitService.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1090,7 +1090,7 @@ namespace GestionCentreMontagePneus
         public System.Windows.Forms.GroupBox gbProduitService;
         public System.Windows.Forms.TextBox tbProduitService;
         public System.Windows.Forms.Label label12;
-        public System.Windows.Forms.Button button1;
+        public System.Windows.Forms.Button btEffacerProduitService;
         public System.Windows.Forms.DataGridView dgvProduitService;
         public System.Windows.Forms.DataGridView dgvPneus;
         public System.Windows.Forms.Label label15;
@@ -1098,7 +1098,7 @@ namespace GestionCentreMontagePneus
         public System.Windows.Forms.Label label14;
         public System.Windows.Forms.TextBox tbDimension;
         public System.Windows.Forms.Label label13;
-        public System.Windows.Forms.Button button2;
+        public System.Windows.Forms.Button btEffacerPneus;
         public System.Windows.Forms.ComboBox cbSaison;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public System.Windows.Forms.ToolStripButton btNouveauDocument;

@@ -190,7 +190,6 @@ namespace GestionCentreMontagePneus
                 for (int i = 0; i < dsClient.Tables["resultat"].Rows.Count; i++)
                 {
                     fBase.dLastAction = DateTime.Now;
-                    dClient = null;
                     dClient = dsClient.Tables["resultat"].Rows[i];
                     sNomClient[i] = dClient[1].ToString().Trim() + " " + dClient[2].ToString().Trim() + "   (id:" + dClient[0].ToString().Trim() + ")";
                 }
@@ -290,7 +289,6 @@ namespace GestionCentreMontagePneus
                             for (; i < dsClient.Tables["resultat"].Rows.Count; i++)
                             {
                                 fBase.dLastAction = DateTime.Now;
-                                dClient = null;
                                 dClient = dsClient.Tables["resultat"].Rows[i];
                                 cbPlaque.Items.Add(dClient[3].ToString().Trim());
                             }
@@ -366,7 +364,6 @@ namespace GestionCentreMontagePneus
                 for (; i < dsCity.Tables["resultat"].Rows.Count; i++)
                 {
                     fBase.dLastAction = DateTime.Now;
-                    drCity = null;
                     drCity = dsCity.Tables["resultat"].Rows[i];
                     sville[i] = drCity[0].ToString().Trim();
                     sPays = drCity[1].ToString();
@@ -490,17 +487,17 @@ namespace GestionCentreMontagePneus
         }
 
         /// <summary>
-        /// Wired to btEffacer in the designer: clears the client and vehicle boxes.
+        /// Clears the client and vehicle boxes.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btEffacer_Click(object sender, EventArgs e)
         {
             EffacerDonneeClient();
         }
 
         /// <summary>
-        /// Wired to button1 in the product box.
+        /// Clears the product search box and its grid.
         /// </summary>
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btEffacerProduitService_Click(object sender, EventArgs e)
         {
             EffacerDonneeProduitService();
         }
@@ -687,7 +684,7 @@ namespace GestionCentreMontagePneus
             TriListePneus();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btEffacerPneus_Click(object sender, EventArgs e)
         {
             EffacerDonneePneus();
         }
@@ -1478,7 +1475,6 @@ namespace GestionCentreMontagePneus
                                         dbId = 0;
                                         for (j = 0; j < dsDocument.Tables["resultat"].Rows.Count; j++)
                                         {
-                                            drTmp = null;
                                             drTmp = dsDocument.Tables["resultat"].Rows[j];
                                             // A grid line matches a saved line when the tyre id is
                                             // the same, or else when the product id is the same.
@@ -1532,7 +1528,6 @@ namespace GestionCentreMontagePneus
                                     for (j = 0; j < dsDocument.Tables["resultat"].Rows.Count; j++)
                                     {
                                         Create = false;
-                                        drTmp = null;
                                         drTmp = dsDocument.Tables["resultat"].Rows[j];
                                         for (i = 0; i < dgvFacture.Rows.Count - 1; i++)
                                         {
@@ -1669,7 +1664,7 @@ namespace GestionCentreMontagePneus
         public void FacturePdf()
         {
             fBase.dLastAction = DateTime.Now;
-            int i = 0, nbPage = 0,nbPage1 = 0;
+            int i = 0, nbPage = 0,nbPageTotal = 0;
             float icol;
             DataGridViewRow dgvrFacture;
             string scheminFacture = "", sSauvegarde = "";
@@ -1722,9 +1717,9 @@ namespace GestionCentreMontagePneus
                     if (!(dgvrFacture.Cells[0].Value == null & dgvrFacture.Cells[1].Value == null))
                     {
                         int j = 0;
-                        float LenghtTxt;
-                        LenghtTxt = fRegular.GetTextWidth(dgvrFacture.Cells[2].Value.ToString().Trim(), 9);
-                        if (LenghtTxt > 275)
+                        float LengthTxt;
+                        LengthTxt = fRegular.GetTextWidth(dgvrFacture.Cells[2].Value.ToString().Trim(), 9);
+                        if (LengthTxt > 275)
                         {
                             // Descriptions wider than 275 points are split on spaces. A chunk is
                             // drawn as soon as it passes the limit, so it ends with the word that
@@ -1777,8 +1772,8 @@ namespace GestionCentreMontagePneus
                         nbPage = nbPage + 1;
                         // Page total from the grid row count: 30 rows give (30 - 1) / 25 + 1 = 2.
                         // It counts grid rows, not wrapped lines.
-                        nbPage1 = (dgvFacture.Rows.Count - 1) / 25 + 1;
-                        g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPage1.ToString(), fRegular, 8);
+                        nbPageTotal = (dgvFacture.Rows.Count - 1) / 25 + 1;
+                        g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPageTotal.ToString(), fRegular, 8);
                         myDocument.Pages.Add(myPage);
                         myPage = new Page(PageSize.A4, PageOrientation.Portrait);
                         g = myPage.Graphics;
@@ -1808,7 +1803,7 @@ namespace GestionCentreMontagePneus
                 }
 
                 DataSet dsGardiennage = new DataSet();
-                int j1 = 0;
+                int nbChampGardiennage = 0;
                 if (mSql == null)
                 {
                     mSql = new Mysql();
@@ -1826,13 +1821,13 @@ namespace GestionCentreMontagePneus
                     g.DrawString(25, icol, "Caractéristique des pneus mis en gardiennage :", Couleur, fBold, 10, true);
                     nbLignePage = nbLignePage + 1;
                     icol = icol + fBold.Height(10) + 5;
-                    // j1 counts the non-empty columns 5 to 13. It is only used to estimate the
-                    // page total when this section forces a new page.
-                    for (int j4 = 5; j4 < 14; j4++)
+                    // nbChampGardiennage counts the non-empty columns 5 to 13. It is only used to
+                    // estimate the page total when this section forces a new page.
+                    for (int iChamp = 5; iChamp < 14; iChamp++)
                     {
-                        if(drGardiennage[j4].ToString().Trim() != "")
+                        if(drGardiennage[iChamp].ToString().Trim() != "")
                         {
-                            j1 = j1 + 1;
+                            nbChampGardiennage = nbChampGardiennage + 1;
                         }
                     }
 
@@ -1844,8 +1839,8 @@ namespace GestionCentreMontagePneus
                         if (nbLignePage == 25)
                         {
                             nbPage = nbPage + 1;
-                            nbPage1 = (dgvFacture.Rows.Count + j1 + 2) / 25 + 1;
-                            g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPage1.ToString(), fRegular, 8);
+                            nbPageTotal = (dgvFacture.Rows.Count + nbChampGardiennage + 2) / 25 + 1;
+                            g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPageTotal.ToString(), fRegular, 8);
                             myDocument.Pages.Add(myPage);
                             myPage = new Page(PageSize.A4, PageOrientation.Portrait);
                             g = myPage.Graphics;
@@ -1944,8 +1939,8 @@ namespace GestionCentreMontagePneus
                 // This final total counts grid rows only, so it can differ from the estimate used
                 // in the gardiennage section.
                 nbPage = nbPage + 1;
-                nbPage1 = (dgvFacture.Rows.Count - 1) / 25 + 1;
-                g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPage1.ToString(), fRegular, 8);
+                nbPageTotal = (dgvFacture.Rows.Count - 1) / 25 + 1;
+                g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPageTotal.ToString(), fRegular, 8);
                 myDocument.Pages.Add(myPage);
                 // Each page has its copy of the template: the image file is released here.
                 oImg.Dispose();
@@ -2031,7 +2026,7 @@ namespace GestionCentreMontagePneus
         public void MecaniquePdf()
         {
             fBase.dLastAction = DateTime.Now;
-            int i = 0, nbPage = 0, nbPage1 = 0;
+            int i = 0, nbPage = 0, nbPageTotal = 0;
             float icol;
             DataGridViewRow dgvrFacture;
             string scheminFacture = "", sSauvegarde = "";
@@ -2082,9 +2077,9 @@ namespace GestionCentreMontagePneus
                     if (!(dgvrFacture.Cells[0].Value == null & dgvrFacture.Cells[1].Value == null))
                     {
                         int j = 0;
-                        float LenghtTxt;
-                        LenghtTxt = fRegular.GetTextWidth(dgvrFacture.Cells[2].Value.ToString().Trim(), 9);
-                        if (LenghtTxt > 275)
+                        float LengthTxt;
+                        LengthTxt = fRegular.GetTextWidth(dgvrFacture.Cells[2].Value.ToString().Trim(), 9);
+                        if (LengthTxt > 275)
                         {
                             string[] sTemp = dgvrFacture.Cells[2].Value.ToString().Trim().Split(' ');
                             string sTest = "";
@@ -2122,8 +2117,8 @@ namespace GestionCentreMontagePneus
                     if (nbLignePage == 25)
                     {
                         nbPage = nbPage + 1;
-                        nbPage1 = (dgvFacture.Rows.Count - 1) / 25 + 1;
-                        g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPage1.ToString(), fRegular, 8);
+                        nbPageTotal = (dgvFacture.Rows.Count - 1) / 25 + 1;
+                        g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPageTotal.ToString(), fRegular, 8);
                         myDocument.Pages.Add(myPage);
                         myPage = new Page(PageSize.A4, PageOrientation.Portrait);
                         g = myPage.Graphics;
@@ -2185,8 +2180,8 @@ namespace GestionCentreMontagePneus
                     g.DrawString(500, 722, tvac.ToString("C2"), fBold, 12);
                 }
                 nbPage = nbPage + 1;
-                nbPage1 = (dgvFacture.Rows.Count - 1) / 25 + 1;
-                g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPage1.ToString(), fRegular, 8);
+                nbPageTotal = (dgvFacture.Rows.Count - 1) / 25 + 1;
+                g.DrawString(515, 122, "Page(s) " + nbPage.ToString() + "/" + nbPageTotal.ToString(), fRegular, 8);
                 myDocument.Pages.Add(myPage);
                 // Each page has its copy of the template: the image file is released here.
                 oImg.Dispose();
@@ -2422,7 +2417,6 @@ namespace GestionCentreMontagePneus
                                 {
                                     for (int i = 0; i < dsMec.Tables["resultat"].Rows.Count; i++)
                                     {
-                                        drTemp = null;
                                         drTemp = dsMec.Tables["resultat"].Rows[i];
                                         if (drTemp[2].ToString().Trim() != "" && drTemp[2].ToString().Trim() != "0")
                                         {
@@ -2525,7 +2519,6 @@ namespace GestionCentreMontagePneus
                 dgvrDocument = fDocJour.dgvListeDocument.Rows[0];
                 for (i = 0; i < dsDocument.Tables["Document"].Rows.Count; i++)
                 {
-                    drDocument = null;
                     drDocument = dsDocument.Tables["Document"].Rows[i];
                     if (i > 0)
                     {
@@ -2539,7 +2532,6 @@ namespace GestionCentreMontagePneus
                     dsClient = mSql.seldata("select nom,prenom from client where id_client=" + drDocument[3].ToString().Trim(), "Client");
                     if (dsClient.Tables.Contains("Client") && dsClient.Tables["Client"].Rows.Count == 1)
                     {
-                        drClient = null;
                         drClient = dsClient.Tables["Client"].Rows[0];
                         dgvrDocument.Cells[2].Value = drClient[0].ToString().Trim();
                         dgvrDocument.Cells[3].Value = drClient[1].ToString().Trim();
@@ -2548,7 +2540,6 @@ namespace GestionCentreMontagePneus
                     dsVoiture = mSql.seldata("select remarque,plaque,chassis from voiture where id_voiture=" + drDocument[4].ToString().Trim(), "Voiture");
                     if (dsVoiture.Tables.Contains("Voiture") && dsVoiture.Tables["Voiture"].Rows.Count == 1)
                     {
-                        drVoiture = null;
                         drVoiture = dsVoiture.Tables["Voiture"].Rows[0];
                         dgvrDocument.Cells[4].Value = drVoiture[0].ToString().Trim();
                         dgvrDocument.Cells[5].Value = drVoiture[1].ToString().Trim();
@@ -2561,7 +2552,6 @@ namespace GestionCentreMontagePneus
                     dsDetail = mSql.seldata("SELECT round(SUM( `prix_tot` + ((`prix_tot`*`tva`)/100) ),2) FROM `detail" + cbDocument.Text.Trim() + "` WHERE `id_" + cbDocument.Text.Trim() + "` = " + drDocument[0].ToString().Trim(), "Detail");
                     if (dsDetail.Tables.Contains("Detail") && dsDetail.Tables["Detail"].Rows.Count == 1)
                     {
-                        drDetail = null;
                         drDetail = dsDetail.Tables["Detail"].Rows[0];
                         dgvrDocument.Cells[8].Value = drDetail[0].ToString().Trim();
                         aTotal = aTotal + Convert.ToDouble(drDetail[0].ToString().Trim());
