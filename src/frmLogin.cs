@@ -17,13 +17,13 @@ namespace GestionCentreMontagePneus
         private IContainer components;
         private Label label1;
         private Label label2;
-        public TextBox textBox1;
-        public TextBox textBox2;
-        private Button button1;
-        private LinkLabel linkLabel1;
+        public TextBox tbUtilisateur;
+        public TextBox tbMotDePasse;
+        private Button btConnecter;
+        private LinkLabel llNouveauMdp;
         private Label label3;
         private PictureBox pictureBox1;
-        private PictureBox pictureBox2;
+        private PictureBox pbFermer;
         private ToolTip toolTip1;
         private RadioButton rbProd;
         private RadioButton rbDev;
@@ -35,8 +35,8 @@ namespace GestionCentreMontagePneus
         private string utilisateur = "";
         private string groupe = "";
         private string groupeid = "";
-        private string md5Password = "";
-        private string md5Admin = System.Configuration.ConfigurationManager.AppSettings["mdp_admin"];
+        private string mdpChiffre = "";
+        private string mdpAdmin = System.Configuration.ConfigurationManager.AppSettings["mdp_admin"];
         private string env_util = System.Configuration.ConfigurationManager.AppSettings["env_util"];
 
         public frmLogin()
@@ -54,12 +54,12 @@ namespace GestionCentreMontagePneus
                     }
                 }
             }
-            if (this.env_util.ToString().Trim() == "PROD")
+            if (this.env_util.Trim() == "PROD")
             {
                 this.rbProd.Checked = true;
             }
 
-            else    if (this.env_util.ToString().Trim() == "DEV")
+            else    if (this.env_util.Trim() == "DEV")
             {
                 this.rbDev.Checked = true;
             }
@@ -80,18 +80,18 @@ namespace GestionCentreMontagePneus
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmLogin));
             this.label1 = new Label();
             this.label2 = new Label();
-            this.textBox1 = new TextBox();
-            this.textBox2 = new TextBox();
-            this.button1 = new Button();
-            this.linkLabel1 = new LinkLabel();
+            this.tbUtilisateur = new TextBox();
+            this.tbMotDePasse = new TextBox();
+            this.btConnecter = new Button();
+            this.llNouveauMdp = new LinkLabel();
             this.label3 = new Label();
             this.pictureBox1 = new PictureBox();
-            this.pictureBox2 = new PictureBox();
+            this.pbFermer = new PictureBox();
             this.toolTip1 = new ToolTip(this.components);
             this.rbProd = new RadioButton();
             this.rbDev = new RadioButton();
             ((ISupportInitialize)this.pictureBox1).BeginInit();
-            ((ISupportInitialize)this.pictureBox2).BeginInit();
+            ((ISupportInitialize)this.pbFermer).BeginInit();
             this.SuspendLayout();
             // 
             // label1
@@ -112,51 +112,51 @@ namespace GestionCentreMontagePneus
             this.label2.TabIndex = 1;
             this.label2.Text = "Mot de passe :";
             // 
-            // textBox1
+            // tbUtilisateur
             // 
-            this.textBox1.Location = new Point(233, 12);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new Size(239, 20);
-            this.textBox1.TabIndex = 2;
-            this.textBox1.Leave += new EventHandler(this.textBox1_Leave);
-            this.textBox1.KeyPress += new KeyPressEventHandler(this.textBox1_KeyPress);
-            this.textBox1.Enter += new EventHandler(this.textBox1_Enter);
+            this.tbUtilisateur.Location = new Point(233, 12);
+            this.tbUtilisateur.Name = "tbUtilisateur";
+            this.tbUtilisateur.Size = new Size(239, 20);
+            this.tbUtilisateur.TabIndex = 2;
+            this.tbUtilisateur.Leave += new EventHandler(this.tbUtilisateur_Leave);
+            this.tbUtilisateur.KeyPress += new KeyPressEventHandler(this.tbUtilisateur_KeyPress);
+            this.tbUtilisateur.Enter += new EventHandler(this.tbUtilisateur_Enter);
             // 
-            // textBox2
+            // tbMotDePasse
             // 
-            this.textBox2.Location = new Point(233, 49);
-            this.textBox2.Name = "textBox2";
-            this.textBox2.PasswordChar = '*';
-            this.textBox2.Size = new Size(239, 20);
-            this.textBox2.TabIndex = 3;
-            this.textBox2.UseSystemPasswordChar = true;
-            this.textBox2.Leave += new EventHandler(this.textBox2_Leave);
-            this.textBox2.KeyPress += new KeyPressEventHandler(this.textBox2_KeyPress);
-            this.textBox2.Enter += new EventHandler(this.textBox2_Enter);
+            this.tbMotDePasse.Location = new Point(233, 49);
+            this.tbMotDePasse.Name = "tbMotDePasse";
+            this.tbMotDePasse.PasswordChar = '*';
+            this.tbMotDePasse.Size = new Size(239, 20);
+            this.tbMotDePasse.TabIndex = 3;
+            this.tbMotDePasse.UseSystemPasswordChar = true;
+            this.tbMotDePasse.Leave += new EventHandler(this.tbMotDePasse_Leave);
+            this.tbMotDePasse.KeyPress += new KeyPressEventHandler(this.tbMotDePasse_KeyPress);
+            this.tbMotDePasse.Enter += new EventHandler(this.tbMotDePasse_Enter);
             // 
-            // button1
+            // btConnecter
             // 
-            this.button1.Location = new Point(140, 81);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(332, 40);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "Se Connecter";
-            this.toolTip1.SetToolTip(this.button1, "Fermer l'application de gestion d'un centre de montage de pneus");
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.btConnecter.Location = new Point(140, 81);
+            this.btConnecter.Name = "btConnecter";
+            this.btConnecter.Size = new Size(332, 40);
+            this.btConnecter.TabIndex = 4;
+            this.btConnecter.Text = "Se Connecter";
+            this.toolTip1.SetToolTip(this.btConnecter, "Fermer l'application de gestion d'un centre de montage de pneus");
+            this.btConnecter.UseVisualStyleBackColor = true;
+            this.btConnecter.Click += new EventHandler(this.btConnecter_Click);
             // 
-            // linkLabel1
+            // llNouveauMdp
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new Point(193, 128);
-            this.linkLabel1.Margin = new Padding(0);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new Size(46, 13);
-            this.linkLabel1.TabIndex = 6;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "Envoyer";
-            this.linkLabel1.TextAlign = ContentAlignment.MiddleCenter;
-            this.linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.llNouveauMdp.AutoSize = true;
+            this.llNouveauMdp.Location = new Point(193, 128);
+            this.llNouveauMdp.Margin = new Padding(0);
+            this.llNouveauMdp.Name = "llNouveauMdp";
+            this.llNouveauMdp.Size = new Size(46, 13);
+            this.llNouveauMdp.TabIndex = 6;
+            this.llNouveauMdp.TabStop = true;
+            this.llNouveauMdp.Text = "Envoyer";
+            this.llNouveauMdp.TextAlign = ContentAlignment.MiddleCenter;
+            this.llNouveauMdp.LinkClicked += new LinkLabelLinkClickedEventHandler(this.llNouveauMdp_LinkClicked);
             // 
             // label3
             // 
@@ -179,17 +179,17 @@ namespace GestionCentreMontagePneus
             this.pictureBox1.TabIndex = 8;
             this.pictureBox1.TabStop = false;
             // 
-            // pictureBox2
+            // pbFermer
             // 
-            this.pictureBox2.Image = (Image)resources.GetObject("pictureBox2.Image");
-            this.pictureBox2.Location = new Point(500, 15);
-            this.pictureBox2.Margin = new Padding(0);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new Size(128, 128);
-            this.pictureBox2.TabIndex = 9;
-            this.pictureBox2.TabStop = false;
-            this.toolTip1.SetToolTip(this.pictureBox2, "Fermer l'application...");
-            this.pictureBox2.Click += new EventHandler(this.pictureBox2_Click);
+            this.pbFermer.Image = (Image)resources.GetObject("pbFermer.Image");
+            this.pbFermer.Location = new Point(500, 15);
+            this.pbFermer.Margin = new Padding(0);
+            this.pbFermer.Name = "pbFermer";
+            this.pbFermer.Size = new Size(128, 128);
+            this.pbFermer.TabIndex = 9;
+            this.pbFermer.TabStop = false;
+            this.toolTip1.SetToolTip(this.pbFermer, "Fermer l'application...");
+            this.pbFermer.Click += new EventHandler(this.pbFermer_Click);
             // 
             // rbProd
             // 
@@ -224,13 +224,13 @@ namespace GestionCentreMontagePneus
             this.ControlBox = false;
             this.Controls.Add(this.rbDev);
             this.Controls.Add(this.rbProd);
-            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.pbFermer);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.linkLabel1);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.textBox2);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.llNouveauMdp);
+            this.Controls.Add(this.btConnecter);
+            this.Controls.Add(this.tbMotDePasse);
+            this.Controls.Add(this.tbUtilisateur);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Name = "frmLogin";
@@ -241,7 +241,7 @@ namespace GestionCentreMontagePneus
             this.Activated += new EventHandler(this.frmLogin_Activated);
             this.FormClosing += new FormClosingEventHandler(this.frmLogin_FormClosing);
             ((ISupportInitialize)this.pictureBox1).EndInit();
-            ((ISupportInitialize)this.pictureBox2).EndInit();
+            ((ISupportInitialize)this.pbFermer).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -252,10 +252,9 @@ namespace GestionCentreMontagePneus
             {
                 System.Configuration.Configuration cfg = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
                 cfg.AppSettings.Settings.Remove("env_util");
-                cfg.AppSettings.Settings.Add("env_util", env.ToString().Trim());
+                cfg.AppSettings.Settings.Add("env_util", env.Trim());
                 cfg.Save(System.Configuration.ConfigurationSaveMode.Modified);
                 System.Configuration.ConfigurationManager.RefreshSection("appSettings");
-                fBase.dLastAction = System.DateTime.Now;
                 fBase.dLastAction = System.DateTime.Now;
             }
             catch (Exception exception)
@@ -272,9 +271,9 @@ namespace GestionCentreMontagePneus
         }
 
 
-        public void textBox2_Leave(object sender, EventArgs e)
+        public void tbMotDePasse_Leave(object sender, EventArgs e)
         {
-            this.md5Password = Encrypt(this.textBox2.Text.Trim(),"ENCRYPTION_KEY_PLACEHOLDER", true);
+            this.mdpChiffre = Encrypt(this.tbMotDePasse.Text.Trim(),"ENCRYPTION_KEY_PLACEHOLDER", true);
             this.fBase.dLastAction = System.DateTime.Now;
         }
 
@@ -367,18 +366,18 @@ namespace GestionCentreMontagePneus
             return retVal;
         }
 
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void tbUtilisateur_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {
                 e.Handled = true;
-                this.textBox2.Focus();
+                this.tbMotDePasse.Focus();
             }
             this.fBase.dLastAction = System.DateTime.Now;
 
         }
 
-        private void textBox2_KeyPress(object sender, KeyPressEventArgs e)
+        private void tbMotDePasse_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {
@@ -388,13 +387,13 @@ namespace GestionCentreMontagePneus
             this.fBase.dLastAction = System.DateTime.Now;
         }
 
-        private void textBox1_Leave(object sender, EventArgs e)
+        private void tbUtilisateur_Leave(object sender, EventArgs e)
         {
-            this.utilisateur = this.textBox1.Text.Trim();
+            this.utilisateur = this.tbUtilisateur.Text.Trim();
             this.fBase.dLastAction = System.DateTime.Now;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btConnecter_Click(object sender, EventArgs e)
         {
             this.login();
         }
@@ -404,11 +403,11 @@ namespace GestionCentreMontagePneus
             this.fBase.dLastAction = System.DateTime.Now;
             if (this.utilisateur == "Administrateur")
             {
-                this.md5Password = Encrypt(this.textBox2.Text.Trim(), "ENCRYPTION_KEY_PLACEHOLDER", true);
-                if (this.md5Password == this.md5Admin)
+                this.mdpChiffre = Encrypt(this.tbMotDePasse.Text.Trim(), "ENCRYPTION_KEY_PLACEHOLDER", true);
+                if (this.mdpChiffre == this.mdpAdmin)
                 {
                     this.UserLogin = true;
-                    this.fBase.User = this.textBox1.Text.Trim();
+                    this.fBase.User = this.tbUtilisateur.Text.Trim();
                     this.fBase.UserGroup = "Administrateur";
                     this.fBase.UserGroupId = "1";
                     this.groupe = "Administrateur";
@@ -421,14 +420,14 @@ namespace GestionCentreMontagePneus
                 else
                 {
                     MessageBox.Show("Nom d'utilisateur et/ou mot de passe non valide !!!", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.textBox1.Focus();
+                    this.tbUtilisateur.Focus();
                 }
             }
             else
             {
                 DataSet dsU = new DataSet();
                 string pwd = "";
-                pwd = Encrypt(this.textBox2.Text.Trim(), "ENCRYPTION_KEY_PLACEHOLDER", true);
+                pwd = Encrypt(this.tbMotDePasse.Text.Trim(), "ENCRYPTION_KEY_PLACEHOLDER", true);
                 if (this.mSql == null)
                 {
                     this.mSql = new Mysql();
@@ -458,7 +457,7 @@ namespace GestionCentreMontagePneus
                     this.groupe = "";
                     this.groupeid = "";
                     MessageBox.Show("Nom d'utilisateur et/ou mot de passe non valide !!!", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.textBox1.Focus();
+                    this.tbUtilisateur.Focus();
                 }
             }
             if (this.UserLogin)
@@ -501,21 +500,21 @@ namespace GestionCentreMontagePneus
             this.fBase.dLastAction = System.DateTime.Now;
         }
 
-        private void textBox1_Enter(object sender, EventArgs e)
+        private void tbUtilisateur_Enter(object sender, EventArgs e)
         {
-            this.textBox1.SelectAll();
+            this.tbUtilisateur.SelectAll();
             this.fBase.dLastAction = System.DateTime.Now;
         }
 
-        private void textBox2_Enter(object sender, EventArgs e)
+        private void tbMotDePasse_Enter(object sender, EventArgs e)
         {
-            this.textBox2.SelectAll();
+            this.tbMotDePasse.SelectAll();
             this.fBase.dLastAction = System.DateTime.Now;
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void llNouveauMdp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if ((this.textBox1.Text.Trim() != "") && (this.textBox1.Text.Trim() != "Administrateur"))
+            if ((this.tbUtilisateur.Text.Trim() != "") && (this.tbUtilisateur.Text.Trim() != "Administrateur"))
             {
                 try
                 {
@@ -572,7 +571,7 @@ namespace GestionCentreMontagePneus
                     else
                     {
                         MessageBox.Show("Le nom d'utilisateur que vous avez introduit n'a pas correct !!!", "Erreur...", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
-                        this.textBox1.Focus();
+                        this.tbUtilisateur.Focus();
                     }
                 }
                 catch (Exception exception)
@@ -587,7 +586,7 @@ namespace GestionCentreMontagePneus
             }
             else
             {
-                if (this.textBox1.Text.Trim() == "Administrateur")
+                if (this.tbUtilisateur.Text.Trim() == "Administrateur")
                 {
                     MessageBox.Show("Vous ne pouvez pas redéfinir le mot de passe de l'Administrateur !!!", "Erreur...", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
                 }
@@ -595,12 +594,12 @@ namespace GestionCentreMontagePneus
                 {
                     MessageBox.Show("Veuillez indiquer le nom d'utilisateur !!!", "Erreur...", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
                 }
-                this.textBox1.Focus();
+                this.tbUtilisateur.Focus();
             }
         }
 
 
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void pbFermer_Click(object sender, EventArgs e)
         {
             fBase.Dispose();
             fBase.Close();
@@ -621,15 +620,15 @@ namespace GestionCentreMontagePneus
             }
             if (this.fBase != null)
             {
-                DataSet dsAutrtisation = new DataSet();
+                DataSet dsAutorisation = new DataSet();
                 if (this.mSql == null)
                 {
                     this.mSql = new Mysql();
                 }
-                dsAutrtisation = this.mSql.seldata("Select autorisation.* from autorisation, groupe where groupe.id = autorisation.gid and groupe.nom='" + MySqlHelper.EscapeString(this.groupe.Trim()) + "'");
-                if (dsAutrtisation.Tables[0].Rows.Count == 1)
+                dsAutorisation = this.mSql.seldata("Select autorisation.* from autorisation, groupe where groupe.id = autorisation.gid and groupe.nom='" + MySqlHelper.EscapeString(this.groupe.Trim()) + "'");
+                if (dsAutorisation.Tables[0].Rows.Count == 1)
                 {
-                    DataRow dr = dsAutrtisation.Tables[0].Rows[0];
+                    DataRow dr = dsAutorisation.Tables[0].Rows[0];
                     if (dr[2].ToString() == "False")
                     {
                         this.fBase.btClient.Enabled = false;
@@ -740,7 +739,6 @@ namespace GestionCentreMontagePneus
                     this.fBase.dLastAction = System.DateTime.Now;
                     this.fBase.btGardiennage.Enabled = false;
                     this.fBase.dLastAction = System.DateTime.Now;
-                    this.fBase.dLastAction = System.DateTime.Now;
                     this.fBase.btConfiguration.Enabled = false;
                     this.fBase.dLastAction = System.DateTime.Now;
                     this.fBase.btUtilisateur.Enabled = false;
@@ -751,9 +749,9 @@ namespace GestionCentreMontagePneus
 
         private void frmLogin_Activated(object sender, EventArgs e)
         {
-            if (this.textBox1.Text.Trim() != "")
+            if (this.tbUtilisateur.Text.Trim() != "")
             {
-                this.textBox2.Focus();
+                this.tbMotDePasse.Focus();
             }
         }
 

@@ -207,10 +207,10 @@ namespace GestionCentreMontagePneus.Tests
         public static void Identifier(string utilisateur, string mdp)
         {
             frmLogin fLogin = (frmLogin)Application.OpenForms["frmLogin"];
-            fLogin.textBox1.Text = utilisateur;
-            Declencher(fLogin.textBox1, "OnLeave", EventArgs.Empty);
-            fLogin.textBox2.Text = mdp;
-            Touche(fLogin.textBox2, '\r');
+            fLogin.tbUtilisateur.Text = utilisateur;
+            Declencher(fLogin.tbUtilisateur, "OnLeave", EventArgs.Empty);
+            fLogin.tbMotDePasse.Text = mdp;
+            Touche(fLogin.tbMotDePasse, '\r');
         }
 
         public static T Ouvrir<T>(Button bouton) where T : Form

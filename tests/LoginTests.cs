@@ -18,9 +18,9 @@ namespace GestionCentreMontagePneus.Tests
 
         private static void Envoyer(frmLogin fLogin, string utilisateur)
         {
-            fLogin.textBox1.Text = utilisateur;
-            Programme.Declencher(fLogin.textBox1, "OnLeave", EventArgs.Empty);
-            LinkLabel lien = Programme.Champ<LinkLabel>(fLogin, "linkLabel1");
+            fLogin.tbUtilisateur.Text = utilisateur;
+            Programme.Declencher(fLogin.tbUtilisateur, "OnLeave", EventArgs.Empty);
+            LinkLabel lien = Programme.Champ<LinkLabel>(fLogin, "llNouveauMdp");
             Programme.Declencher(lien, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(lien.Links[0]));
         }
 
