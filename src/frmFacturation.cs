@@ -2740,7 +2740,7 @@ namespace GestionCentreMontagePneus
                 aFacRow[2] = aCurrentRow[3].ToString() + " " + aCurrentRow[4].ToString() + " " + aCurrentRow[5].ToString() + " " + aCurrentRow[6].ToString() + aCurrentRow[7].ToString() + " " + aCurrentRow[1].ToString() + " " + aCurrentRow[8].ToString();
             }
             aFacRow[4] = aCurrentRow[9].ToString();
-            aFacRow[6] = aCurrentRow[9].ToString(); ;
+            aFacRow[6] = aCurrentRow[9].ToString();
             aFacRow[7] = "0";
             aFacRow[8] = "non";
             if (tbPays.Text.ToString().Trim() == "Belgique")
